@@ -184,6 +184,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             if (cREATEDELETESESSION == null || cREATEDELETESESSION.IsDisposed)
             {
                 this.cREATEDELETESESSION = new CREATEDELETESESSION();
+                cREATEDELETESESSION.DATA(uid, pwd, gettype);
                 this.cREATEDELETESESSION.Owner = this;
                 OpenChildForm(cREATEDELETESESSION);
                 UpdateOpenFormsMenu();
@@ -1028,7 +1029,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                 panel1.Visible = true;
                 KEYNONE();
                 // Puts back the title shown at sign-in.
-                this.Text = "Sutra POS(Mini Bill)-Example Software";
+                this.Text = "Sutra POS(Mini Bill)-TELRONO TECH";
                 // Puts the cursor in the user id box so the next sign-in can start typing at once.
                 txtUID.Focus();
             }

@@ -267,8 +267,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                 }
                 else
                 {
-                    f.BringToFront();
-                    f.Focus();
+                    IsFormAlreadyOpen(typeof(CONFIGUREDATABASE)).BringToFront();
+                    IsFormAlreadyOpen(typeof(CONFIGUREDATABASE)).Focus();
                 }
             }
             else CONFIGFEATURES();
@@ -277,7 +277,7 @@ namespace SALEPURCHASEMINIAPPLICATION
         {
             try
             {
-                if (this.CheckInternetConnection())
+                if (CheckInternetConnection())
                 {
                     string selectData2 = "select ActiveInfo,ActiveFTPInfo from AUTOENROLL where Machine_Name=@Machine_Name and Location=@Location and Firm=@Firm";
                     da = new System.Data.SqlClient.SqlDataAdapter(selectData2, con);
@@ -378,7 +378,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             if (this.bANKMASTER == null || this.bANKMASTER.IsDisposed)
             {
                 bANKMASTER = new BANKMASTER();
-                (new delPASSCP(this.pARTYMASTER.DATA)).Invoke(uid, pwd, this.gettype);
+                (new delPASSCP(this.bANKMASTER.DATA)).Invoke(uid, pwd, this.gettype);
                 bANKMASTER.Owner = this;
                 this.OpenChildForm(this.bANKMASTER);
                 UpdateOpenFormsMenu();
@@ -393,7 +393,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             if (this.bANKMASTER == null || this.bANKMASTER.IsDisposed)
             {
                 bANKMASTER = new BANKMASTER();
-                (new delPASSCP(this.pARTYMASTER.DATA)).Invoke(uid, pwd, this.gettype);
+                (new delPASSCP(this.bANKMASTER.DATA)).Invoke(uid, pwd, this.gettype);
                 bANKMASTER.Owner = this;
                 this.OpenChildForm(this.bANKMASTER);
                 UpdateOpenFormsMenu();
@@ -584,8 +584,8 @@ namespace SALEPURCHASEMINIAPPLICATION
             }
             else
             {
-                f.BringToFront();
-                f.Focus();
+                IsFormAlreadyOpen(typeof(DELETEDATA)).BringToFront();
+                IsFormAlreadyOpen(typeof(DELETEDATA)).Focus();
             }
         }
         private void iNTERTRANSFERBANKToolStripMenuItem_Click(object sender, System.EventArgs e)

@@ -14,6 +14,133 @@ namespace SALEPURCHASEMINIAPPLICATION
 {
     public partial class LOGIN : Form
     {
+        SqlConnection con, oconn, mscon;
+        SqlCommand cmd, gcmd;
+        SqlDataAdapter da, msda, daOUID;
+        DataSet ds, dsOLICENSE, dsOUID, dsDEFFORM;
+        DataTable dtMENU, msdt;
+        SpeechSynthesizer speaker;
+        DataLAccess dlac = new DataLAccess();
+        string uid, pwd, getpwd, getuname, getstatus, gettype, typlogg, organization, cdf, exdate, defformname, applicationval;
+        string lactive, lactiveinfo, lactiveftpinfo, lexpdate, lactiveadminlicf, llicenseno, machineuid, enrolllic;
+        string firm, comlocation, mname, voicename, showorderlist, orderformat;
+
+        ADDFORM aDDFORM; BANKINTERTRANSFER bANKINTERTRANSFER; BANKMASTER bANKMASTER; BANKOUTSTANDINGFORM bANKOUTSTANDINGFORM;
+        CASHBOOKREPORT cASHBOOKREPORT; CHANGEPASSWORD cHANGEPASSWORD; COMPANYMODIFICATION cOMPANYMODIFICATION;
+        CREATEALTERQUERY cREATEALTERQUERY; CREATEDELETESESSION cREATEDELETESESSION; CREATEGROUP cREATEGROUP; CREATEUSER cREATEUSER;
+        DATABASEBACKUP dATABASEBACKUP; DEBTORCREDITOROUTSTANDINGFORM dEBTORCREDITOROUTSTANDINGFORM; DEFAULTFORM dEFAULTFORM;
+        DELETERPURCHASEENTRYBULK dELETERPURCHASEENTRYBULK; GSTPURCHASETOEXCELONE gSTPURCHASETOEXCELONE;
+        GSTPURCHASETOEXCELTWO gSTPURCHASETOEXCELTWO; GSTSALETOEXCEL gSTSALETOEXCEL; GSTSESSIONPURCHASETOEXCEL gSTSESSIONPURCHASETOEXCEL;
+        ORDERENTRY oRDERENTRY; ORDERREPORT oRDERREPORT; OTHERMASTER oTHERMASTER; PARTICULARMASTER pARTICULARMASTER;
+        PARTYMASTER pARTYMASTER; PARTYOUTSTANDINGFORM pARTYOUTSTANDINGFORM; PARTYPRODUCTPURCHASEREPORT pARTYPRODUCTPURCHASEREPORT;
+        PAYMENTVOUCHERONE pAYMENTVOUCHERONE; PAYMENTVOUCHERTWO pAYMENTVOUCHERTWO; PAYMENTVOUCHERREPORT pAYMENTVOUCHERREPORT;
+        PreTransactionType preTransactionType; PURCHASEENTRY pURCHASEENTRY; PURCHASEREPORT pURCHASEREPORT; QUOTATIONENTRY qUOTATIONENTRY;
+        QUOTATIONREPORT qUOTATIONREPORT; RECEIPTVOUCHERONE rECEIPTVOUCHERONE; RECEIPTVOUCHERTWO rECEIPTVOUCHERTWO;
+        RECEIPTVOUCHERREPORT rECEIPTVOUCHERREPORT; SALEENTRY sALEENTRY; SALEREPORT sALEREPORT; SETHEADERFOOTER sETHEADERFOOTER;
+        SETTLEMENTMODEMASTER sETTLEMENTMODEMASTER; TAXCODESETUP tAXCODESETUP; TAXCOLLECTIONREPORT tAXCOLLECTIONREPORT;
+        TAXSTRUCTURE tAXSTRUCTURE; TRANSACTIONTYPE tRANSACTIONTYPE; TRANSFEROPNBALANCE tRANSFEROPNBALANCE; USERPERMISSION uSERPERMISSION;
+
+        //hands the logged in user's data to a child form
+        public delegate void delPASSCP(string uid, string pwd, string type);
+        //hands the user level and id to CHOOSEFIRM
+        public delegate void delULEVEL(string ulevel, string uid);
+
+        [System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SetForegroundWindow")]
+        private static extern bool NativeSetForegroundWindow(IntPtr hWnd);
+
+        private static bool SetForegroundWindow(IntPtr hWnd)
+        {
+            try
+            {
+                return NativeSetForegroundWindow(hWnd);
+            }
+            catch (DllNotFoundException) { }
+            catch (EntryPointNotFoundException) { }
+            // Mono has no user32: the form is activated through WinForms instead
+            Form f = Control.FromHandle(hWnd) as Form;
+            if (f != null) f.Activate();
+            return f != null;
+        }
+
+        public LOGIN()
+        {
+            dlac.CreateConnection();
+            con = new SqlConnection(dlac.SqlCon.ConnectionString);
+            oconn = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["ONLINELICENSE"].ConnectionString);
+            mscon = new SqlConnection(System.Configuration.ConfigurationManager.ConnectionStrings["ADMINLICENSE"].ConnectionString);
+            speaker = new SpeechSynthesizer();
+            InitializeComponent();
+        }
+
+        //on form load
+        private void LOGIN_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                mname = Environment.MachineName;
+                string Oorg = "select Organization_Name,Location from TELRONO_ORGANIZATION where User_Level='T'";
+                da = new SqlDataAdapter(Oorg, con);
+                ds = new DataSet();
+                da.Fill(ds, "TELRONO_ORGANIZATION");
+                if (ds.Tables["TELRONO_ORGANIZATION"].Rows.Count > 0)
+                {
+                    firm = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["Organization_Name"].ToString();
+                    comlocation = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["Location"].ToString();
+                }
+
+                // UACTIVE needs the licence no. and refreshes the enrolment row, so it is read again after it
+                ENROLLREAD();
+                UACTIVE();
+                ENROLLREAD();
+
+                string ssn = "select Session,Status from PCSNP_SESSION where Firm=@Firm order by Session";
+                da = new SqlDataAdapter(ssn, con);
+                da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
+                ds = new DataSet();
+                da.Fill(ds, "PCSNP_SESSION");
+                cmbSession.DataSource = ds.Tables["PCSNP_SESSION"];
+                cmbSession.DisplayMember = "Session";
+                cmbSession.SelectedIndex = ds.Tables["PCSNP_SESSION"].Rows.IndexOf(ds.Tables["PCSNP_SESSION"].Select("Status='True'").FirstOrDefault());
+
+                voicename = speaker.GetInstalledVoices()[0].VoiceInfo.Name;
+                IniFile ini = new IniFile("C:\\SPMISCELLANEOUSREPORTS\\SETTING.ini");
+                showorderlist = ini.IniReadValue("SP", "SHOWORDERLIST");
+                orderformat = ini.IniReadValue("SP", "ORDERFORMAT");
+                this.ActiveControl = txtUID;
+            }
+            catch (SqlException sqle)
+            {
+                MessageBox.Show(sqle.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                con.Close();
+            }
+        }
+
+        //licence fields of this machine's enrolment; with no row they stay unset
+        private void ENROLLREAD()
+        {
+            string enroll = "select Enroll_No,MachineUId,ExpiryDate,ActiveAdminLicF from AUTOENROLL where Machine_Name=@Machine_Name and Firm=@Firm";
+            da = new SqlDataAdapter(enroll, con);
+            da.SelectCommand.Parameters.AddWithValue("@Machine_Name", mname);
+            da.SelectCommand.Parameters.AddWithValue("@Firm", firm);
+            ds = new DataSet();
+            da.Fill(ds, "AUTOENROLL");
+            if (ds.Tables["AUTOENROLL"].Rows.Count > 0)
+            {
+                DataRow rw = ds.Tables["AUTOENROLL"].Rows[0];
+                llicenseno = EDLicense.Decrypt(rw["Enroll_No"].ToString());
+                enrolllic = EDMachineUId.Decrypt(rw["MachineUId"].ToString());
+                lexpdate = EDDate.Decrypt(rw["ExpiryDate"].ToString());
+                lactiveadminlicf = EDIActive.Decrypt(rw["ActiveAdminLicF"].ToString());
+            }
+        }
+
         public static bool CheckInternetConnection()
         {
             try
@@ -63,7 +190,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         cmd.Parameters.AddWithValue("@ActiveAdminLicF", EDIActive.Encrypt(dsOLICENSE.Tables["LICENSE_ACTIVE"].Rows[0]["ActiveAdminLicF"].ToString()));
                         cmd.Parameters.AddWithValue("@ActiveExpMsg", EDIActive.Encrypt(dsOLICENSE.Tables["LICENSE_ACTIVE"].Rows[0]["ActiveExpMsg"].ToString()));
                         cmd.Parameters.AddWithValue("@Machine_Name", mname);
-                        cmd.Parameters.AddWithValue("@MachineUId", EDMachineUId.Encrypt(machineuid));
+                        cmd.Parameters.AddWithValue("@MachineUId", EDMachineUId.Encrypt(string.IsNullOrEmpty(machineuid) ? enrolllic : machineuid));
                         cmd.Parameters.AddWithValue("@Enroll_No", EDLicense.Encrypt(llicenseno));
                         cmd.Parameters.AddWithValue("@Firm", firm);
                         con.Open();

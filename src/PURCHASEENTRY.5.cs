@@ -198,6 +198,13 @@ namespace SALEPURCHASEMINIAPPLICATION
                             }
                         }
                     }
+                    else if (txtAMOUNT.Focused && !String.IsNullOrEmpty(txtPARTICULAR.Text.Trim()))
+                    {
+                        // Enter or Tab on the amount makes the entered item a line and returns to
+                        // the particular.
+                        e.SuppressKeyPress = true;
+                        ADDPARTICULAR();
+                    }
                     else
                     {
                         e.SuppressKeyPress = true;

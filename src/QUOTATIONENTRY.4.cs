@@ -29,11 +29,12 @@ namespace SALEPURCHASEMINIAPPLICATION
                     // buid is stored in TH_CUid. The match is on reference no., session, sub-firm
                     // text and organization together, so the same number in another firm or
                     // session is untouched.
-                    string updateQuery = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
+                    string updateQuery = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
                     cmd = new SqlCommand(updateQuery, con);
                     cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                     cmd.Parameters.AddWithValue("@TH_CUid", buid);
                     cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
+                    cmd.Parameters.AddWithValue("@TH_Type", "QUOTATION");
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
@@ -126,6 +127,12 @@ namespace SALEPURCHASEMINIAPPLICATION
                             }
                         }
 
+                    }
+                    else if (txtAMOUNT.Focused && !string.IsNullOrEmpty(txtPARTICULAR.Text.Trim()))
+                    {
+                        // The amount is the last item field: the entered item becomes a line.
+                        e.SuppressKeyPress = true;
+                        ADDLINE();
                     }
                     else
                     {
@@ -275,7 +282,7 @@ namespace SALEPURCHASEMINIAPPLICATION
 
         private void dgvITEM_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 // Column 0 is the remove column. Column 1 is then renumbered from 1, so removing
                 // row 2 of 3 leaves serials 1 and 2 with no gap.

@@ -8,9 +8,6 @@ using System.Windows.Forms.VisualStyles;
 
 using System.Data.SqlClient;
 
-using INTEX;
-using NEWACCOUNTS;
-
 using CrystalDecisions.CrystalReports.Engine;
 using System.Drawing.Printing;// for report
 

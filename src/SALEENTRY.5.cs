@@ -271,6 +271,11 @@ namespace SALEPURCHASEMINIAPPLICATION
                             }
                         }
                     }
+                    else if (txtAMOUNT.Focused && !string.IsNullOrEmpty(txtPARTICULAR.Text.Trim()))
+                    {
+                        // The amount is the last item box: the entered item becomes a line.
+                        e.SuppressKeyPress = true; ADDPARTICULAR();
+                    }
                     else
                     {
                         e.SuppressKeyPress = true; this.SelectNextControl(this.ActiveControl, true, true, true, true);
@@ -414,6 +419,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                 txtTRANSPORTMODE.Text = "";
                 txtVEHICLENO.Text = "";
                 chkISLEDGER.Checked = true;
+                settamount = 0;
                 // New mode takes the next bill series number. Modify mode leaves the reference
                 // empty for the user to fill or find with F1.
                 GETBILLSERIESBIND();
@@ -462,7 +468,7 @@ namespace SALEPURCHASEMINIAPPLICATION
         /// </summary>
         private void dgvITEM_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvITEM.Rows.RemoveAt(e.RowIndex);
                 count = 1;

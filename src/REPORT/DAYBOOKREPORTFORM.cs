@@ -144,7 +144,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     rd.Load(@"C:\SPMISCELLANEOUSREPORTS\DAYBOOKREPORT.rpt");
                     rd.SetDataSource(dt);
                     rd.SetParameterValue("FIRM", firm);
-                    rd.SetParameterValue("SUBFIRM", firm);
+                    rd.SetParameterValue("SUBFIRM", subfirm);
                     rd.SetParameterValue("HEADER",(this.header));
                     crystalReportViewer1.ReportSource = rd;
                 }

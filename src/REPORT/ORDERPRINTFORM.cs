@@ -108,6 +108,19 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     imagepath = @"C:\SPMISCELLANEOUSREPORTS\LOGO.jpg";
                     printimage = false;
                 }
+                // the sub-firm's contact details, as the order's direct print (ORDERENTRY.GETPRINT) takes them
+                string qryfirm = "select Phone_No,Mobile_No,Email_Id,TIN_No,CST_No from TELRONO_FIRM where Organization_Name=@Organization_Name";
+                da = new SqlDataAdapter(qryfirm, con);
+                da.SelectCommand.Parameters.AddWithValue("@Organization_Name", subfirm);
+                ds = new DataSet();
+                da.Fill(ds, "TELRONO_FIRM");
+                if (ds.Tables["TELRONO_FIRM"].Rows.Count > 0)
+                {
+                    phno = ds.Tables["TELRONO_FIRM"].Rows[0]["Phone_No"].ToString();
+                    mobno = ds.Tables["TELRONO_FIRM"].Rows[0]["Mobile_No"].ToString();
+                    emailid = ds.Tables["TELRONO_FIRM"].Rows[0]["Email_Id"].ToString();
+                    gstinno = ds.Tables["TELRONO_FIRM"].Rows[0]["TIN_No"].ToString();
+                }
                 // Only lines of type ORDER that match bill number, session, sub-firm and firm are
                 // read; inner joins drop lines whose bill-to party or sub-firm has no master row.
                 // Ordering by TH_ID keeps lines in entry order.

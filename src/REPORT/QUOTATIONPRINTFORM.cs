@@ -39,7 +39,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
             billno = bno.Text;
             billformat = billtype;
             session = ssn;
-            subfirm = subfm.Text;
+            subfirm = subfm.Text.Trim();
             firm = fm;
         }
 
@@ -87,6 +87,21 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     printimage = false;
                 }
 
+                // the sub-firm's contact details, as the quotation's own print takes them
+                string finfoc = "select Phone_No,Mobile_No,Email_Id,TIN_No,CST_No from TELRONO_FIRM where Organization_Name=@Organization_Name";
+                this.da = new SqlDataAdapter(finfoc, this.con);
+                da.SelectCommand.Parameters.AddWithValue("@Organization_Name", subfirm);
+                this.ds = new DataSet();
+                da.Fill(ds, "TELRONO_ORGANIZATION");
+                if (ds.Tables["TELRONO_ORGANIZATION"].Rows.Count > 0)
+                {
+                    phno = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["Phone_No"].ToString();
+                    mobno = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["Mobile_No"].ToString();
+                    emailid = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["Email_Id"].ToString();
+                    gstinno = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["TIN_No"].ToString();
+                    cstno = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["CST_No"].ToString();
+                }
+
                 // The inner joins drop any line whose bill-to party or subfirm header row is
                 // missing. TH_Type is fixed to QUOTATION, and lines print in TH_ID order.
                 string selectquery = "SELECT TELRONO_TRIPHISTORY.TH_ID,TELRONO_TRIPHISTORY.TH_No,TELRONO_TRIPHISTORY.TH_ARReceiptNo, TELRONO_TRIPHISTORY.TH_Date, TELRONO_TRIPHISTORY.TH_HSNSAC,TELRONO_TRIPHISTORY.TH_TripType,TELRONO_TRIPHISTORY.TH_PARTICULAR,TELRONO_TRIPHISTORY.TH_RATE,TELRONO_TRIPHISTORY.TH_QUANTITY,TELRONO_TRIPHISTORY.TH_UOM,TELRONO_TRIPHISTORY.TH_TAXCODE,TELRONO_TRIPHISTORY.TH_DISCPER,TELRONO_TRIPHISTORY.TH_DISCAMT,TELRONO_TRIPHISTORY.TH_AMOUNT,TELRONO_TRIPHISTORY.TH_TAX,TELRONO_TRIPHISTORY.TH_TAXAMT,TELRONO_TRIPHISTORY.TH_NONTAXAMT,TELRONO_TRIPHISTORY.TH_TAXPER,TELRONO_TRIPHISTORY.TH_SGSTPER,TELRONO_TRIPHISTORY.TH_SGSTAMT,TELRONO_TRIPHISTORY.TH_CGSTPER,TELRONO_TRIPHISTORY.TH_CGSTAMT,TELRONO_TRIPHISTORY.TH_CESSPER,TELRONO_TRIPHISTORY.TH_CESSAMT,TELRONO_TRIPHISTORY.TH_ROUNDOFF,TELRONO_TRIPHISTORY.TH_GROSSAMOUNT," +
@@ -111,7 +126,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     rptH.SetDataSource(dt);
 
                     // Each name must exist as a parameter in the loaded .rpt. Phone, mobile, email
-                    // and GSTIN are always passed as empty strings.
+                    // and GSTIN are those of the sub-firm, empty when it has no TELRONO_FIRM row.
                     rptH.SetParameterValue("FIRM", firm);
                     rptH.SetParameterValue("SUBFIRM", subfirm);
                     rptH.SetParameterValue("BILLHEADER", bheader);

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace SALEPURCHASEMINIAPPLICATION
+{
+    public partial class DELETERPURCHASEENTRYBULK : Form
+    {
+        public DELETERPURCHASEENTRYBULK()
+        {
+            InitializeComponent();
+        }
+    }
+}

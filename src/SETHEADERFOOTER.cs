@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace SALEPURCHASEMINIAPPLICATION
+{
+    public partial class SETHEADERFOOTER : Form
+    {
+        public SETHEADERFOOTER()
+        {
+            InitializeComponent();
+        }
+    }
+}

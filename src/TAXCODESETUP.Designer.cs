@@ -1,0 +1,37 @@
+namespace SALEPURCHASEMINIAPPLICATION
+{
+    partial class TAXCODESETUP
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // TAXCODESETUP
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(700, 500);
+            this.KeyPreview = true;
+            this.Name = "TAXCODESETUP";
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            this.Text = "TAX CODE SETUP";
+            this.ResumeLayout(false);
+
+        }
+
+        #endregion
+    }
+}
