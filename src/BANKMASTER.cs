@@ -1,22 +1,14 @@
-using System;
-using System.Windows.Forms;
-
 namespace SALEPURCHASEMINIAPPLICATION
 {
-    public partial class BANKMASTER : Form
+    /// <summary>
+    /// Bank ledgers: the form of PARTYMASTER for the PCSNP_PARTYMASTER rows with PartyForm 'BankMaster'.
+    /// </summary>
+    public partial class BANKMASTER : PARTYMASTER
     {
-        string userid, password, usertype;
-
         public BANKMASTER()
         {
             InitializeComponent();
-        }
-
-        public void DATA(string uid, string pwd, string type)
-        {
-            userid = uid;
-            password = pwd;
-            usertype = type;
+            partyform = "BankMaster";
         }
     }
 }

@@ -65,7 +65,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                     app.get_Range("A5", "J5").Font.Size = 14;
                     app.get_Range("A5", "J5").Font.Bold = true;
                     app.get_Range("A5", "J5").Font.Color = ColorTranslator.ToOle(Color.Black);
-                    app.get_Range("A5", "J5").Value = "MONTH : " + cmbMonth.Text.Trim()+" "+cmbYear.Text.Trim();
+                    app.get_Range("A5", "J5").Value = wholesession ? "SESSION : " + session : "MONTH : " + cmbMonth.Text.Trim()+" "+cmbYear.Text.Trim();
 
 
                     // Excel columns are 1-based, so column i takes the header of grid column i -

@@ -32,6 +32,8 @@ namespace SALEPURCHASEMINIAPPLICATION
     double grosstotal;
     string month = "0";
         int row = 1;
+        // GSTSESSIONPURCHASETOEXCEL sets it: the whole session's purchases instead of one month.
+        protected bool wholesession;
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.ToolStrip toolStrip1;
         private System.Windows.Forms.ToolStripButton toolStripClose;
@@ -75,7 +77,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                 session = form.label13.Text;
                 // The owner's title must contain "->". The organization is the text after it.
                 organization = form.Text.Substring(form.Text.IndexOf("->") + 2);
-                this.Text = "GST PURCHASE TO EXCEL->" + organization;
+                this.Text = (wholesession ? "GST SESSION PURCHASE TO EXCEL->" : "GST PURCHASE TO EXCEL->") + organization;
+                label1.Visible = label2.Visible = cmbMonth.Visible = cmbYear.Visible = !wholesession;
                 // The session is expected as two years joined by a hyphen. Without a hyphen,
                 // Substring(0, -1) throws, and the rest of Load is skipped.
                 string f = session.Substring(0, session.LastIndexOf("-"));
@@ -148,8 +151,11 @@ namespace SALEPURCHASEMINIAPPLICATION
                
                 // The month must be typed as a full month name in the current culture. Only the
                 // month number is kept, without a leading zero: "March" gives "3".
-                DateTime date = DateTime.ParseExact(cmbMonth.Text.Trim(), "MMMM", CultureInfo.CurrentCulture);
-                month = (date.Month).ToString();
+                if (!wholesession)
+                {
+                    DateTime date = DateTime.ParseExact(cmbMonth.Text.Trim(), "MMMM", CultureInfo.CurrentCulture);
+                    month = (date.Month).ToString();
+                }
                 string selectsubfirm = "select Phone_No,Mobile_No,Email_Id,TIN_No,CST_No from PCSNP_FIRM where Organization_Name=@Organization_Name";
                 da = new SqlDataAdapter(selectsubfirm, con);
                 da.SelectCommand.Parameters.AddWithValue("@Organization_Name", cmbFIRM.Text.Trim());
@@ -175,6 +181,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                 // tail. For TH_No "PB12" with prefix "PB", the head is "PB" and the tail is 12, so
                 // "PB9" sorts before "PB12".
                 string selectcommand = "select PCSNP_PARTYMASTER.PartyName,PCSNP_PARTYMASTER.GSTIN,PCSNP_TRIPHISTORY.TH_InwardInvoiceNo,PCSNP_TRIPHISTORY.TH_Date,SUM(PCSNP_TRIPHISTORY.TH_NONTAXAMT) as TH_NONTAXAMT,SUM(PCSNP_TRIPHISTORY.TH_TAXAMT) as TH_TAXAMT,SUM(PCSNP_TRIPHISTORY.TH_CGSTAMT) as TH_CGSTAMT,SUM(PCSNP_TRIPHISTORY.TH_SGSTAMT) as TH_SGSTAMT,SUM(PCSNP_TRIPHISTORY.TH_TAXAMT+PCSNP_TRIPHISTORY.TH_NONTAXAMT+PCSNP_TRIPHISTORY.TH_SGSTAMT+PCSNP_TRIPHISTORY.TH_CGSTAMT) as TH_GROSSTOTAL  from PCSNP_TRIPHISTORY INNER JOIN PCSNP_PARTYMASTER on PCSNP_TRIPHISTORY.TH_BillToId=PCSNP_PARTYMASTER.PartyId where datePart(mm,PCSNP_TRIPHISTORY.TH_Date)=@Month and datePart(yyyy,PCSNP_TRIPHISTORY.TH_Date)=@Year and PCSNP_TRIPHISTORY.TH_Type=@TH_Type and PCSNP_TRIPHISTORY.TH_THStatus=@TH_THStatus and PCSNP_TRIPHISTORY.Session=@Session and PCSNP_TRIPHISTORY.SubFirm=@SubFirm and PCSNP_TRIPHISTORY.Firm=@Firm GROUP BY PCSNP_PARTYMASTER.PartyName,PCSNP_PARTYMASTER.GSTIN,PCSNP_TRIPHISTORY.TH_Prefix,PCSNP_TRIPHISTORY.TH_No,PCSNP_TRIPHISTORY.TH_InwardInvoiceNo,PCSNP_TRIPHISTORY.TH_Date order by PCSNP_TRIPHISTORY.TH_Date,LEFT(PCSNP_TRIPHISTORY.TH_No,PATINDEX('%[0-9]%',REPLACE(PCSNP_TRIPHISTORY.TH_No,PCSNP_TRIPHISTORY.TH_Prefix,SPACE(Len(PCSNP_TRIPHISTORY.TH_Prefix))))-1), CONVERT(INT,SUBSTRING(PCSNP_TRIPHISTORY.TH_No,PATINDEX('%[0-9]%',REPLACE(PCSNP_TRIPHISTORY.TH_No,PCSNP_TRIPHISTORY.TH_Prefix,SPACE(Len(PCSNP_TRIPHISTORY.TH_Prefix)))),LEN(PCSNP_TRIPHISTORY.TH_No)))";
+                if (wholesession) selectcommand = selectcommand.Replace("datePart(mm,PCSNP_TRIPHISTORY.TH_Date)=@Month and datePart(yyyy,PCSNP_TRIPHISTORY.TH_Date)=@Year and ", "");
                 da = new SqlDataAdapter(selectcommand, con);
                
                 // The month is sent as text and compared with the numeric DATEPART result.

@@ -128,7 +128,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                             }
                             else if (j == 4)
                             {
-                                xlWorkSheet.Cells[i + 8, j + 1].NumberFormat = "MM-dd-yyyy";
+                                xlWorkSheet.Cells[i + 8, j + 1].NumberFormat = "dd-MM-yyyy";
                                 // The value is parsed with the current culture. If it cannot be
                                 // parsed, a FormatException goes to the catch, and the rows
                                 // written so far stay in a hidden workbook.

@@ -3,10 +3,13 @@ using System.Windows.Forms;
 
 namespace SALEPURCHASEMINIAPPLICATION
 {
-    public partial class GSTSESSIONPURCHASETOEXCEL : Form
+    // GSTPURCHASETOEXCELONE over the whole session: same firm box, grid, totals and Excel export,
+    // without the month and year boxes.
+    public partial class GSTSESSIONPURCHASETOEXCEL : GSTPURCHASETOEXCELONE
     {
         public GSTSESSIONPURCHASETOEXCEL()
         {
+            wholesession = true;
             InitializeComponent();
         }
     }

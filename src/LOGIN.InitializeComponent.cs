@@ -133,14 +133,14 @@ namespace SALEPURCHASEMINIAPPLICATION
             this.panel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel1.Location = new System.Drawing.Point(0, 0);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(1280, 680);
+            this.panel1.Size = new System.Drawing.Size(1205, 640);
             this.panel1.TabIndex = 0;
             // 
             // label1
             // 
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label1.Location = new System.Drawing.Point(450, 200);
+            this.label1.Location = new System.Drawing.Point(400, 200);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(77, 20);
             this.label1.Text = "USER ID";
@@ -148,7 +148,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // txtUID
             // 
             this.txtUID.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtUID.Location = new System.Drawing.Point(590, 197);
+            this.txtUID.Location = new System.Drawing.Point(540, 197);
             this.txtUID.Name = "txtUID";
             this.txtUID.Size = new System.Drawing.Size(240, 27);
             this.txtUID.TabIndex = 0;
@@ -157,7 +157,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label2.AutoSize = true;
             this.label2.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label2.Location = new System.Drawing.Point(450, 240);
+            this.label2.Location = new System.Drawing.Point(400, 240);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(88, 20);
             this.label2.Text = "PASSWORD";
@@ -165,7 +165,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // txtPWD
             // 
             this.txtPWD.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtPWD.Location = new System.Drawing.Point(590, 237);
+            this.txtPWD.Location = new System.Drawing.Point(540, 237);
             this.txtPWD.UseSystemPasswordChar = true;
             this.txtPWD.Name = "txtPWD";
             this.txtPWD.Size = new System.Drawing.Size(240, 27);
@@ -175,7 +175,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label3.AutoSize = true;
             this.label3.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label3.Location = new System.Drawing.Point(450, 280);
+            this.label3.Location = new System.Drawing.Point(400, 280);
             this.label3.Name = "label3";
             this.label3.Size = new System.Drawing.Size(77, 20);
             this.label3.Text = "SESSION";
@@ -184,7 +184,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.cmbSession.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmbSession.FormattingEnabled = true;
-            this.cmbSession.Location = new System.Drawing.Point(590, 277);
+            this.cmbSession.Location = new System.Drawing.Point(540, 277);
             this.cmbSession.Name = "cmbSession";
             this.cmbSession.Size = new System.Drawing.Size(240, 28);
             this.cmbSession.TabIndex = 2;
@@ -195,7 +195,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnLogin.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnLogin.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnLogin.Location = new System.Drawing.Point(450, 325);
+            this.btnLogin.Location = new System.Drawing.Point(400, 325);
             this.btnLogin.Name = "btnLogin";
             this.btnLogin.Size = new System.Drawing.Size(120, 40);
             this.btnLogin.TabIndex = 3;
@@ -207,7 +207,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnReset.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnReset.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnReset.Location = new System.Drawing.Point(580, 325);
+            this.btnReset.Location = new System.Drawing.Point(530, 325);
             this.btnReset.Name = "btnReset";
             this.btnReset.Size = new System.Drawing.Size(120, 40);
             this.btnReset.TabIndex = 4;
@@ -219,7 +219,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnCONFIGURE.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnCONFIGURE.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCONFIGURE.Location = new System.Drawing.Point(710, 325);
+            this.btnCONFIGURE.Location = new System.Drawing.Point(660, 325);
             this.btnCONFIGURE.Name = "btnCONFIGURE";
             this.btnCONFIGURE.Size = new System.Drawing.Size(120, 40);
             this.btnCONFIGURE.TabIndex = 5;
@@ -230,7 +230,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // txtContactInfo
             // 
             this.txtContactInfo.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.txtContactInfo.Location = new System.Drawing.Point(450, 380);
+            this.txtContactInfo.Location = new System.Drawing.Point(400, 380);
             this.txtContactInfo.Multiline = true;
             this.txtContactInfo.TabStop = false;
             this.txtContactInfo.Name = "txtContactInfo";
@@ -243,7 +243,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnSUBMITISSUETICKET.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnSUBMITISSUETICKET.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnSUBMITISSUETICKET.Location = new System.Drawing.Point(450, 450);
+            this.btnSUBMITISSUETICKET.Location = new System.Drawing.Point(400, 450);
             this.btnSUBMITISSUETICKET.Name = "btnSUBMITISSUETICKET";
             this.btnSUBMITISSUETICKET.Size = new System.Drawing.Size(380, 36);
             this.btnSUBMITISSUETICKET.TabIndex = 7;
@@ -297,7 +297,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             this.panel2.Dock = System.Windows.Forms.DockStyle.Fill;
             this.panel2.Location = new System.Drawing.Point(0, 0);
             this.panel2.Name = "panel2";
-            this.panel2.Size = new System.Drawing.Size(1280, 680);
+            this.panel2.Size = new System.Drawing.Size(1205, 640);
             this.panel2.TabIndex = 1;
             this.panel2.Visible = false;
             // 
@@ -314,7 +314,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             this.wINDOWSToolStripMenuItem});
             this.menuStrip1.Location = new System.Drawing.Point(0, 0);
             this.menuStrip1.Name = "menuStrip1";
-            this.menuStrip1.Size = new System.Drawing.Size(1280, 27);
+            this.menuStrip1.Size = new System.Drawing.Size(1205, 27);
             this.menuStrip1.TabIndex = 0;
             this.menuStrip1.Text = "menuStrip1";
             // 
@@ -707,9 +707,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnCREATEPRODUCT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnCREATEPRODUCT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCREATEPRODUCT.Location = new System.Drawing.Point(12, 40);
+            this.btnCREATEPRODUCT.Location = new System.Drawing.Point(10, 40);
             this.btnCREATEPRODUCT.Name = "btnCREATEPRODUCT";
-            this.btnCREATEPRODUCT.Size = new System.Drawing.Size(165, 38);
+            this.btnCREATEPRODUCT.Size = new System.Drawing.Size(150, 38);
             this.btnCREATEPRODUCT.TabIndex = 1;
             this.btnCREATEPRODUCT.Text = "CREATE PRODUCT";
             this.btnCREATEPRODUCT.UseVisualStyleBackColor = false;
@@ -719,9 +719,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnPARTYMASTER.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnPARTYMASTER.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPARTYMASTER.Location = new System.Drawing.Point(12, 82);
+            this.btnPARTYMASTER.Location = new System.Drawing.Point(10, 82);
             this.btnPARTYMASTER.Name = "btnPARTYMASTER";
-            this.btnPARTYMASTER.Size = new System.Drawing.Size(165, 38);
+            this.btnPARTYMASTER.Size = new System.Drawing.Size(150, 38);
             this.btnPARTYMASTER.TabIndex = 2;
             this.btnPARTYMASTER.Text = "PARTY MASTER";
             this.btnPARTYMASTER.UseVisualStyleBackColor = false;
@@ -731,9 +731,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnGROUPMASTER.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnGROUPMASTER.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnGROUPMASTER.Location = new System.Drawing.Point(12, 124);
+            this.btnGROUPMASTER.Location = new System.Drawing.Point(10, 124);
             this.btnGROUPMASTER.Name = "btnGROUPMASTER";
-            this.btnGROUPMASTER.Size = new System.Drawing.Size(165, 38);
+            this.btnGROUPMASTER.Size = new System.Drawing.Size(150, 38);
             this.btnGROUPMASTER.TabIndex = 3;
             this.btnGROUPMASTER.Text = "GROUP MASTER";
             this.btnGROUPMASTER.UseVisualStyleBackColor = false;
@@ -743,9 +743,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnSETHEADERFOOTER.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnSETHEADERFOOTER.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnSETHEADERFOOTER.Location = new System.Drawing.Point(12, 166);
+            this.btnSETHEADERFOOTER.Location = new System.Drawing.Point(10, 166);
             this.btnSETHEADERFOOTER.Name = "btnSETHEADERFOOTER";
-            this.btnSETHEADERFOOTER.Size = new System.Drawing.Size(165, 38);
+            this.btnSETHEADERFOOTER.Size = new System.Drawing.Size(150, 38);
             this.btnSETHEADERFOOTER.TabIndex = 4;
             this.btnSETHEADERFOOTER.Text = "HEADER && FOOTER";
             this.btnSETHEADERFOOTER.UseVisualStyleBackColor = false;
@@ -755,9 +755,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnBANKMASTER.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnBANKMASTER.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnBANKMASTER.Location = new System.Drawing.Point(12, 208);
+            this.btnBANKMASTER.Location = new System.Drawing.Point(10, 208);
             this.btnBANKMASTER.Name = "btnBANKMASTER";
-            this.btnBANKMASTER.Size = new System.Drawing.Size(165, 38);
+            this.btnBANKMASTER.Size = new System.Drawing.Size(150, 38);
             this.btnBANKMASTER.TabIndex = 5;
             this.btnBANKMASTER.Text = "BANK MASTER";
             this.btnBANKMASTER.UseVisualStyleBackColor = false;
@@ -767,9 +767,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnGENERATEBILL.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnGENERATEBILL.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnGENERATEBILL.Location = new System.Drawing.Point(12, 250);
+            this.btnGENERATEBILL.Location = new System.Drawing.Point(10, 250);
             this.btnGENERATEBILL.Name = "btnGENERATEBILL";
-            this.btnGENERATEBILL.Size = new System.Drawing.Size(165, 38);
+            this.btnGENERATEBILL.Size = new System.Drawing.Size(150, 38);
             this.btnGENERATEBILL.TabIndex = 6;
             this.btnGENERATEBILL.Text = "GENERATE BILL";
             this.btnGENERATEBILL.UseVisualStyleBackColor = false;
@@ -779,9 +779,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnQUOTATION.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnQUOTATION.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnQUOTATION.Location = new System.Drawing.Point(12, 292);
+            this.btnQUOTATION.Location = new System.Drawing.Point(10, 292);
             this.btnQUOTATION.Name = "btnQUOTATION";
-            this.btnQUOTATION.Size = new System.Drawing.Size(165, 38);
+            this.btnQUOTATION.Size = new System.Drawing.Size(150, 38);
             this.btnQUOTATION.TabIndex = 7;
             this.btnQUOTATION.Text = "QUOTATION";
             this.btnQUOTATION.UseVisualStyleBackColor = false;
@@ -791,9 +791,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnPURCHASEENTRY.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnPURCHASEENTRY.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPURCHASEENTRY.Location = new System.Drawing.Point(12, 334);
+            this.btnPURCHASEENTRY.Location = new System.Drawing.Point(10, 334);
             this.btnPURCHASEENTRY.Name = "btnPURCHASEENTRY";
-            this.btnPURCHASEENTRY.Size = new System.Drawing.Size(165, 38);
+            this.btnPURCHASEENTRY.Size = new System.Drawing.Size(150, 38);
             this.btnPURCHASEENTRY.TabIndex = 8;
             this.btnPURCHASEENTRY.Text = "PURCHASE ENTRY";
             this.btnPURCHASEENTRY.UseVisualStyleBackColor = false;
@@ -803,9 +803,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnARRECEIPT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnARRECEIPT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnARRECEIPT.Location = new System.Drawing.Point(12, 376);
+            this.btnARRECEIPT.Location = new System.Drawing.Point(10, 376);
             this.btnARRECEIPT.Name = "btnARRECEIPT";
-            this.btnARRECEIPT.Size = new System.Drawing.Size(165, 38);
+            this.btnARRECEIPT.Size = new System.Drawing.Size(150, 38);
             this.btnARRECEIPT.TabIndex = 9;
             this.btnARRECEIPT.Text = "RECEIPT VOUCHER";
             this.btnARRECEIPT.UseVisualStyleBackColor = false;
@@ -815,9 +815,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnASPAYMENT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnASPAYMENT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnASPAYMENT.Location = new System.Drawing.Point(12, 418);
+            this.btnASPAYMENT.Location = new System.Drawing.Point(10, 418);
             this.btnASPAYMENT.Name = "btnASPAYMENT";
-            this.btnASPAYMENT.Size = new System.Drawing.Size(165, 38);
+            this.btnASPAYMENT.Size = new System.Drawing.Size(150, 38);
             this.btnASPAYMENT.TabIndex = 10;
             this.btnASPAYMENT.Text = "PAYMENT VOUCHER";
             this.btnASPAYMENT.UseVisualStyleBackColor = false;
@@ -827,9 +827,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnORDER.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnORDER.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnORDER.Location = new System.Drawing.Point(12, 460);
+            this.btnORDER.Location = new System.Drawing.Point(10, 460);
             this.btnORDER.Name = "btnORDER";
-            this.btnORDER.Size = new System.Drawing.Size(165, 38);
+            this.btnORDER.Size = new System.Drawing.Size(150, 38);
             this.btnORDER.TabIndex = 11;
             this.btnORDER.Text = "ORDER";
             this.btnORDER.UseVisualStyleBackColor = false;
@@ -839,9 +839,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnORDERREPORT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnORDERREPORT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnORDERREPORT.Location = new System.Drawing.Point(12, 502);
+            this.btnORDERREPORT.Location = new System.Drawing.Point(10, 502);
             this.btnORDERREPORT.Name = "btnORDERREPORT";
-            this.btnORDERREPORT.Size = new System.Drawing.Size(165, 38);
+            this.btnORDERREPORT.Size = new System.Drawing.Size(150, 38);
             this.btnORDERREPORT.TabIndex = 12;
             this.btnORDERREPORT.Text = "ORDER REPORT";
             this.btnORDERREPORT.UseVisualStyleBackColor = false;
@@ -851,9 +851,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnPURCHASEREPORT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnPURCHASEREPORT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPURCHASEREPORT.Location = new System.Drawing.Point(12, 544);
+            this.btnPURCHASEREPORT.Location = new System.Drawing.Point(10, 544);
             this.btnPURCHASEREPORT.Name = "btnPURCHASEREPORT";
-            this.btnPURCHASEREPORT.Size = new System.Drawing.Size(165, 38);
+            this.btnPURCHASEREPORT.Size = new System.Drawing.Size(150, 38);
             this.btnPURCHASEREPORT.TabIndex = 13;
             this.btnPURCHASEREPORT.Text = "PURCHASE REPORT";
             this.btnPURCHASEREPORT.UseVisualStyleBackColor = false;
@@ -863,9 +863,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnCDOUTSTANDING.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnCDOUTSTANDING.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCDOUTSTANDING.Location = new System.Drawing.Point(182, 40);
+            this.btnCDOUTSTANDING.Location = new System.Drawing.Point(165, 40);
             this.btnCDOUTSTANDING.Name = "btnCDOUTSTANDING";
-            this.btnCDOUTSTANDING.Size = new System.Drawing.Size(165, 38);
+            this.btnCDOUTSTANDING.Size = new System.Drawing.Size(150, 38);
             this.btnCDOUTSTANDING.TabIndex = 14;
             this.btnCDOUTSTANDING.Text = "C/D OUTSTANDING";
             this.btnCDOUTSTANDING.UseVisualStyleBackColor = false;
@@ -875,9 +875,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnPARTYOUTSTANDING.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnPARTYOUTSTANDING.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPARTYOUTSTANDING.Location = new System.Drawing.Point(182, 82);
+            this.btnPARTYOUTSTANDING.Location = new System.Drawing.Point(165, 82);
             this.btnPARTYOUTSTANDING.Name = "btnPARTYOUTSTANDING";
-            this.btnPARTYOUTSTANDING.Size = new System.Drawing.Size(165, 38);
+            this.btnPARTYOUTSTANDING.Size = new System.Drawing.Size(150, 38);
             this.btnPARTYOUTSTANDING.TabIndex = 15;
             this.btnPARTYOUTSTANDING.Text = "PARTY OUTSTANDING";
             this.btnPARTYOUTSTANDING.UseVisualStyleBackColor = false;
@@ -887,9 +887,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnBANKOUTSTANDING.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnBANKOUTSTANDING.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnBANKOUTSTANDING.Location = new System.Drawing.Point(182, 124);
+            this.btnBANKOUTSTANDING.Location = new System.Drawing.Point(165, 124);
             this.btnBANKOUTSTANDING.Name = "btnBANKOUTSTANDING";
-            this.btnBANKOUTSTANDING.Size = new System.Drawing.Size(165, 38);
+            this.btnBANKOUTSTANDING.Size = new System.Drawing.Size(150, 38);
             this.btnBANKOUTSTANDING.TabIndex = 16;
             this.btnBANKOUTSTANDING.Text = "BANK OUTSTANDING";
             this.btnBANKOUTSTANDING.UseVisualStyleBackColor = false;
@@ -899,9 +899,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnQUOTATIONREPORT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnQUOTATIONREPORT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnQUOTATIONREPORT.Location = new System.Drawing.Point(182, 166);
+            this.btnQUOTATIONREPORT.Location = new System.Drawing.Point(165, 166);
             this.btnQUOTATIONREPORT.Name = "btnQUOTATIONREPORT";
-            this.btnQUOTATIONREPORT.Size = new System.Drawing.Size(165, 38);
+            this.btnQUOTATIONREPORT.Size = new System.Drawing.Size(150, 38);
             this.btnQUOTATIONREPORT.TabIndex = 17;
             this.btnQUOTATIONREPORT.Text = "QUOTATION REPORT";
             this.btnQUOTATIONREPORT.UseVisualStyleBackColor = false;
@@ -911,9 +911,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnSALEREPORT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnSALEREPORT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnSALEREPORT.Location = new System.Drawing.Point(182, 208);
+            this.btnSALEREPORT.Location = new System.Drawing.Point(165, 208);
             this.btnSALEREPORT.Name = "btnSALEREPORT";
-            this.btnSALEREPORT.Size = new System.Drawing.Size(165, 38);
+            this.btnSALEREPORT.Size = new System.Drawing.Size(150, 38);
             this.btnSALEREPORT.TabIndex = 18;
             this.btnSALEREPORT.Text = "SALE REPORT";
             this.btnSALEREPORT.UseVisualStyleBackColor = false;
@@ -923,9 +923,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnTAXCOLLECTIONREPORT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnTAXCOLLECTIONREPORT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnTAXCOLLECTIONREPORT.Location = new System.Drawing.Point(182, 250);
+            this.btnTAXCOLLECTIONREPORT.Location = new System.Drawing.Point(165, 250);
             this.btnTAXCOLLECTIONREPORT.Name = "btnTAXCOLLECTIONREPORT";
-            this.btnTAXCOLLECTIONREPORT.Size = new System.Drawing.Size(165, 38);
+            this.btnTAXCOLLECTIONREPORT.Size = new System.Drawing.Size(150, 38);
             this.btnTAXCOLLECTIONREPORT.TabIndex = 19;
             this.btnTAXCOLLECTIONREPORT.Text = "TAX COLLECTION";
             this.btnTAXCOLLECTIONREPORT.UseVisualStyleBackColor = false;
@@ -935,9 +935,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnTRANSFERBAL.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnTRANSFERBAL.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnTRANSFERBAL.Location = new System.Drawing.Point(182, 292);
+            this.btnTRANSFERBAL.Location = new System.Drawing.Point(165, 292);
             this.btnTRANSFERBAL.Name = "btnTRANSFERBAL";
-            this.btnTRANSFERBAL.Size = new System.Drawing.Size(165, 38);
+            this.btnTRANSFERBAL.Size = new System.Drawing.Size(150, 38);
             this.btnTRANSFERBAL.TabIndex = 20;
             this.btnTRANSFERBAL.Text = "TRANSFER BALANCE";
             this.btnTRANSFERBAL.UseVisualStyleBackColor = false;
@@ -947,9 +947,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnSESSION.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnSESSION.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnSESSION.Location = new System.Drawing.Point(182, 334);
+            this.btnSESSION.Location = new System.Drawing.Point(165, 334);
             this.btnSESSION.Name = "btnSESSION";
-            this.btnSESSION.Size = new System.Drawing.Size(165, 38);
+            this.btnSESSION.Size = new System.Drawing.Size(150, 38);
             this.btnSESSION.TabIndex = 21;
             this.btnSESSION.Text = "SESSION";
             this.btnSESSION.UseVisualStyleBackColor = false;
@@ -959,9 +959,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnREFSETUP.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnREFSETUP.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnREFSETUP.Location = new System.Drawing.Point(182, 376);
+            this.btnREFSETUP.Location = new System.Drawing.Point(165, 376);
             this.btnREFSETUP.Name = "btnREFSETUP";
-            this.btnREFSETUP.Size = new System.Drawing.Size(165, 38);
+            this.btnREFSETUP.Size = new System.Drawing.Size(150, 38);
             this.btnREFSETUP.TabIndex = 22;
             this.btnREFSETUP.Text = "REFERENCE SETUP";
             this.btnREFSETUP.UseVisualStyleBackColor = false;
@@ -971,9 +971,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnPRETRANTYPE.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnPRETRANTYPE.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnPRETRANTYPE.Location = new System.Drawing.Point(182, 418);
+            this.btnPRETRANTYPE.Location = new System.Drawing.Point(165, 418);
             this.btnPRETRANTYPE.Name = "btnPRETRANTYPE";
-            this.btnPRETRANTYPE.Size = new System.Drawing.Size(165, 38);
+            this.btnPRETRANTYPE.Size = new System.Drawing.Size(150, 38);
             this.btnPRETRANTYPE.TabIndex = 23;
             this.btnPRETRANTYPE.Text = "TRANSACTION TYPE";
             this.btnPRETRANTYPE.UseVisualStyleBackColor = false;
@@ -984,9 +984,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnADDFORM.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnADDFORM.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnADDFORM.Location = new System.Drawing.Point(182, 460);
+            this.btnADDFORM.Location = new System.Drawing.Point(165, 460);
             this.btnADDFORM.Name = "btnADDFORM";
-            this.btnADDFORM.Size = new System.Drawing.Size(165, 38);
+            this.btnADDFORM.Size = new System.Drawing.Size(150, 38);
             this.btnADDFORM.TabIndex = 24;
             this.btnADDFORM.Text = "ADD FORM";
             this.btnADDFORM.UseVisualStyleBackColor = false;
@@ -997,9 +997,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnCAQUERY.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnCAQUERY.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnCAQUERY.Location = new System.Drawing.Point(182, 502);
+            this.btnCAQUERY.Location = new System.Drawing.Point(165, 502);
             this.btnCAQUERY.Name = "btnCAQUERY";
-            this.btnCAQUERY.Size = new System.Drawing.Size(165, 38);
+            this.btnCAQUERY.Size = new System.Drawing.Size(150, 38);
             this.btnCAQUERY.TabIndex = 25;
             this.btnCAQUERY.Text = "QUERY";
             this.btnCAQUERY.UseVisualStyleBackColor = false;
@@ -1010,9 +1010,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.btnLOGOUT.BackColor = System.Drawing.SystemColors.ButtonHighlight;
             this.btnLOGOUT.Font = new System.Drawing.Font("Century Schoolbook", 10F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.btnLOGOUT.Location = new System.Drawing.Point(182, 544);
+            this.btnLOGOUT.Location = new System.Drawing.Point(165, 544);
             this.btnLOGOUT.Name = "btnLOGOUT";
-            this.btnLOGOUT.Size = new System.Drawing.Size(165, 38);
+            this.btnLOGOUT.Size = new System.Drawing.Size(150, 38);
             this.btnLOGOUT.TabIndex = 26;
             this.btnLOGOUT.Text = "LOGOUT";
             this.btnLOGOUT.UseVisualStyleBackColor = false;
@@ -1022,9 +1022,9 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.lvPendingOrders.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lvPendingOrders.HideSelection = false;
-            this.lvPendingOrders.Location = new System.Drawing.Point(360, 40);
+            this.lvPendingOrders.Location = new System.Drawing.Point(325, 40);
             this.lvPendingOrders.Name = "lvPendingOrders";
-            this.lvPendingOrders.Size = new System.Drawing.Size(905, 500);
+            this.lvPendingOrders.Size = new System.Drawing.Size(870, 500);
             this.lvPendingOrders.TabIndex = 27;
             this.lvPendingOrders.UseCompatibleStateImageBehavior = false;
             this.lvPendingOrders.View = System.Windows.Forms.View.Details;
@@ -1035,7 +1035,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label4.AutoSize = true;
             this.label4.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label4.Location = new System.Drawing.Point(12, 600);
+            this.label4.Location = new System.Drawing.Point(10, 590);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(66, 20);
             this.label4.Text = "DATE :";
@@ -1044,7 +1044,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label9.AutoSize = true;
             this.label9.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label9.Location = new System.Drawing.Point(86, 600);
+            this.label9.Location = new System.Drawing.Point(84, 590);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(20, 20);
             this.label9.Text = "-";
@@ -1053,7 +1053,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label5.AutoSize = true;
             this.label5.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label5.Location = new System.Drawing.Point(230, 600);
+            this.label5.Location = new System.Drawing.Point(220, 590);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(66, 20);
             this.label5.Text = "TIME :";
@@ -1062,7 +1062,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label10.AutoSize = true;
             this.label10.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label10.Location = new System.Drawing.Point(304, 600);
+            this.label10.Location = new System.Drawing.Point(294, 590);
             this.label10.Name = "label10";
             this.label10.Size = new System.Drawing.Size(20, 20);
             this.label10.Text = "-";
@@ -1071,7 +1071,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label6.AutoSize = true;
             this.label6.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label6.Location = new System.Drawing.Point(440, 600);
+            this.label6.Location = new System.Drawing.Point(420, 590);
             this.label6.Name = "label6";
             this.label6.Size = new System.Drawing.Size(66, 20);
             this.label6.Text = "USER :";
@@ -1080,7 +1080,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label11.AutoSize = true;
             this.label11.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label11.Location = new System.Drawing.Point(514, 600);
+            this.label11.Location = new System.Drawing.Point(494, 590);
             this.label11.Name = "label11";
             this.label11.Size = new System.Drawing.Size(20, 20);
             this.label11.Text = "-";
@@ -1089,7 +1089,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label7.AutoSize = true;
             this.label7.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label7.Location = new System.Drawing.Point(680, 600);
+            this.label7.Location = new System.Drawing.Point(640, 590);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(99, 20);
             this.label7.Text = "MACHINE :";
@@ -1098,7 +1098,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label12.AutoSize = true;
             this.label12.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label12.Location = new System.Drawing.Point(787, 600);
+            this.label12.Location = new System.Drawing.Point(747, 590);
             this.label12.Name = "label12";
             this.label12.Size = new System.Drawing.Size(20, 20);
             this.label12.Text = "-";
@@ -1107,7 +1107,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label8.AutoSize = true;
             this.label8.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label8.Location = new System.Drawing.Point(960, 600);
+            this.label8.Location = new System.Drawing.Point(910, 590);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(99, 20);
             this.label8.Text = "SESSION :";
@@ -1116,7 +1116,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.label13.AutoSize = true;
             this.label13.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.label13.Location = new System.Drawing.Point(1067, 600);
+            this.label13.Location = new System.Drawing.Point(1017, 590);
             this.label13.Name = "label13";
             this.label13.Size = new System.Drawing.Size(20, 20);
             this.label13.Text = "-";
@@ -1125,7 +1125,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.lbluid.AutoSize = true;
             this.lbluid.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbluid.Location = new System.Drawing.Point(12, 640);
+            this.lbluid.Location = new System.Drawing.Point(10, 620);
             this.lbluid.Name = "lbluid";
             this.lbluid.Size = new System.Drawing.Size(66, 20);
             this.lbluid.Text = "lbluid";
@@ -1135,7 +1135,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.lbluserlevel.AutoSize = true;
             this.lbluserlevel.Font = new System.Drawing.Font("Century Schoolbook", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.lbluserlevel.Location = new System.Drawing.Point(120, 640);
+            this.lbluserlevel.Location = new System.Drawing.Point(120, 620);
             this.lbluserlevel.Name = "lbluserlevel";
             this.lbluserlevel.Size = new System.Drawing.Size(132, 20);
             this.lbluserlevel.Text = "lbluserlevel";
@@ -1145,7 +1145,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.pnlReminder.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.pnlReminder.Controls.Add(this.pbCLOSE);
-            this.pnlReminder.Location = new System.Drawing.Point(900, 40);
+            this.pnlReminder.Location = new System.Drawing.Point(825, 40);
             this.pnlReminder.Name = "pnlReminder";
             this.pnlReminder.Size = new System.Drawing.Size(365, 150);
             this.pnlReminder.TabIndex = 28;
@@ -1168,7 +1168,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 14F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.SystemColors.ButtonHighlight;
-            this.ClientSize = new System.Drawing.Size(1280, 680);
+            this.ClientSize = new System.Drawing.Size(1205, 640);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.panel2);
             this.Font = new System.Drawing.Font("Tahoma", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));

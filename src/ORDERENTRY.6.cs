@@ -351,7 +351,14 @@ namespace SALEPURCHASEMINIAPPLICATION
                     cmbSTATUS.Text = r["TH_THStatus"].ToString() == "P" ? "P-Pending" : "C-Completed";
                     txtREMARK.Text = r["TH_Remark"].ToString();
                     chkISLEDGER.Checked = r["TH_ISLEDGER"] != DBNull.Value && Convert.ToBoolean(r["TH_ISLEDGER"]);
-                    dgvITEM.DataSource = dtORDER;
+                    // the lines go into the grid as entered ones (unbound), so the remove button takes them out for good
+                    foreach (DataRow line in dtORDER.Rows)
+                    {
+                        row = dgvITEM.Rows.Add();
+                        foreach (DataGridViewColumn c in dgvITEM.Columns)
+                            if (c.DataPropertyName != "")
+                                dgvITEM[c.Index, row].Value = line[c.DataPropertyName];
+                    }
                     // the customer's state type, as the customer list gives it, decides the tax list
                     cmd = new SqlCommand("SP_LEDGERKEYUP", con);
                     cmd.CommandType = CommandType.StoredProcedure;

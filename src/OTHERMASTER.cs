@@ -1,13 +1,14 @@
-using System;
-using System.Windows.Forms;
-
 namespace SALEPURCHASEMINIAPPLICATION
 {
-    public partial class OTHERMASTER : Form
+    /// <summary>
+    /// Other ledgers: the form of PARTYMASTER for the PCSNP_PARTYMASTER rows with PartyForm 'OtherMaster'.
+    /// </summary>
+    public partial class OTHERMASTER : PARTYMASTER
     {
         public OTHERMASTER()
         {
             InitializeComponent();
+            partyform = "OtherMaster";
         }
     }
 }

@@ -2,17 +2,6 @@ namespace SALEPURCHASEMINIAPPLICATION
 {
     partial class PAYMENTVOUCHERONE
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
@@ -21,12 +10,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             // PAYMENTVOUCHERONE
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(800, 550);
-            this.KeyPreview = true;
             this.Name = "PAYMENTVOUCHERONE";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "PAYMENT VOUCHER";
             this.ResumeLayout(false);
 

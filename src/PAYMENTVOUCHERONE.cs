@@ -3,20 +3,17 @@ using System.Windows.Forms;
 
 namespace SALEPURCHASEMINIAPPLICATION
 {
-    public partial class PAYMENTVOUCHERONE : Form
+    /// <summary>
+    /// Payment voucher (layout ONE): the form of RECEIPTVOUCHERONE writing PAYMENT rows (the party's TH_DR, the
+    /// bank's PAYMENT settlement) numbered by the "Payment" series.
+    /// </summary>
+    public partial class PAYMENTVOUCHERONE : RECEIPTVOUCHERONE
     {
-        string userid, password, usertype;
-
         public PAYMENTVOUCHERONE()
         {
             InitializeComponent();
-        }
-
-        public void DATA(string uid, string pwd, string type)
-        {
-            userid = uid;
-            password = pwd;
-            usertype = type;
+            vouchertype = "PAYMENT";
+            series = "Payment";
         }
     }
 }

@@ -3,20 +3,17 @@ using System.Windows.Forms;
 
 namespace SALEPURCHASEMINIAPPLICATION
 {
-    public partial class PAYMENTVOUCHERTWO : Form
+    /// <summary>
+    /// Payment voucher (layout TWO): the form of RECEIPTVOUCHERTWO writing PAYMENT rows (the party's TH_DR, the
+    /// bank's PAYMENT settlement) numbered by the "Payment" series.
+    /// </summary>
+    public partial class PAYMENTVOUCHERTWO : RECEIPTVOUCHERTWO
     {
-        string userid, password, usertype;
-
         public PAYMENTVOUCHERTWO()
         {
             InitializeComponent();
-        }
-
-        public void DATA(string uid, string pwd, string type)
-        {
-            userid = uid;
-            password = pwd;
-            usertype = type;
+            vouchertype = "PAYMENT";
+            series = "Payment";
         }
     }
 }

@@ -3,20 +3,15 @@ using System.Windows.Forms;
 
 namespace SALEPURCHASEMINIAPPLICATION
 {
-    public partial class RECEIPTVOUCHERTWO : Form
+    /// <summary>
+    /// Receipt voucher in layout TWO (TELRONO_DEFAULTFORM): the controls and work of RECEIPTVOUCHERONE,
+    /// laid out in two columns, the bank and cheque on the right.
+    /// </summary>
+    public partial class RECEIPTVOUCHERTWO : RECEIPTVOUCHERONE
     {
-        string userid, password, usertype;
-
         public RECEIPTVOUCHERTWO()
         {
             InitializeComponent();
-        }
-
-        public void DATA(string uid, string pwd, string type)
-        {
-            userid = uid;
-            password = pwd;
-            usertype = type;
         }
     }
 }

@@ -199,8 +199,8 @@ namespace SALEPURCHASEMINIAPPLICATION
         }
 
         /// <summary>
-        /// Loads a saved bill for modify: the header from its first line, the lines bound to dgvITEM
-        /// (TH_ columns, as GETCALCULATE's bound branch expects), the customer's state, the totals,
+        /// Loads a saved bill for modify: the header from its first line, the lines into dgvITEM (in
+        /// the TH_ column order of the grid), the customer's state, the totals,
         /// and the amount already settled (TH_CR) of its ledger row, which the modify save writes back.
         /// </summary>
         internal void LOADSALE(string billno)
@@ -232,7 +232,16 @@ namespace SALEPURCHASEMINIAPPLICATION
                 pvtype = r["TH_PType"].ToString();
                 txtREMARK.Text = r["TH_Remark"].ToString();
                 chkISLEDGER.Checked = Convert.ToBoolean(r["TH_ISLEDGER"]);
-                dgvITEM.DataSource = dtITEM;
+                // The lines are added row by row rather than bound: under Mono, Rows.RemoveAt on a bound
+                // grid (the X button) drops the grid row but leaves the DataRow in the table.
+                dgvITEM.DataSource = null;
+                dgvITEM.Rows.Clear();
+                foreach (DataRow l in dtITEM.Rows)
+                {
+                    object[] cells = new object[23];
+                    Array.Copy(l.ItemArray, 0, cells, 1, 22);
+                    dgvITEM.Rows.Add(cells);
+                }
 
                 // the customer's state, as the customer list gives it
                 cmd = new SqlCommand("SP_LEDGERKEYUP", con);

@@ -2,17 +2,6 @@ namespace SALEPURCHASEMINIAPPLICATION
 {
     partial class TAXSTRUCTURE
     {
-        private System.ComponentModel.IContainer components = null;
-
-        protected override void Dispose(bool disposing)
-        {
-            if (disposing && (components != null))
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
-
         #region Windows Form Designer generated code
 
         private void InitializeComponent()
@@ -21,12 +10,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             // TAXSTRUCTURE
             // 
-            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(700, 500);
-            this.KeyPreview = true;
             this.Name = "TAXSTRUCTURE";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "TAX STRUCTURE";
             this.ResumeLayout(false);
 

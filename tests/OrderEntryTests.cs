@@ -147,6 +147,32 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         }
 
         [Fact]
+        public void ModifyWithTheFirstLineRemovedSavesTheKeptAndTheAddedLine()
+        {
+            LOGIN login;
+            ORDERENTRY f = Open(out login);
+            string no = SaveOrder(f);
+            C<RadioButton>(f, "rbtnMODIFY").Checked = true;
+            App.Click(f, "pbREFHELP_Click");
+            Pick("TH_No", no);
+
+            App.Call(f, "dgvITEM_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
+            AddItem(f, Item1, "4");
+            App.Answer = DialogResult.No;
+            App.Click(f, "btnSAVE_Click");
+
+            DataTable rows = Lines(no);
+            Assert.Equal(2, rows.Rows.Count);
+            Assert.Equal(Item2, rows.Rows[0]["TH_PARTICULAR"]);
+            Assert.Equal(3m, rows.Rows[0]["TH_QUANTITY"]);
+            Assert.Equal("1", rows.Rows[0]["TH_SNO"].ToString());
+            Assert.Equal(Item1, rows.Rows[1]["TH_PARTICULAR"]);
+            Assert.Equal(4m, rows.Rows[1]["TH_QUANTITY"]);
+            Assert.Equal("2", rows.Rows[1]["TH_SNO"].ToString());
+            f.Close();
+        }
+
+        [Fact]
         public void DeleteMarksTheOrderDeleted()
         {
             LOGIN login;

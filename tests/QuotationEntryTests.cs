@@ -268,18 +268,24 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         [Fact]
         public void LedgerOpensWithTheCustomersRows()
         {
-            App.Exec("insert into TELRONO_POPNBAL (OpnPCode,OpnBalType,OpnDebit,OpnCredit,OpnActive,OpnSession,OpnSubFirm,OpnFirm) values (@id,'DR',500,0,'Y',@s,@sf,@f)",
+            App.Exec("insert into TELRONO_POPNBAL (OpnPCode,OpnBalType,OpnDebit,OpnCredit,OpnActive,OpnSession,OpnSubFirm,OpnFirm) values (@id,'DR',500,0,'Active',@s,@sf,@f)",
                 "@id", Customer, "@s", App.Session, "@sf", App.SubFirm, "@f", App.Organization);
+            App.Exec("insert into PCSNP_TRIPHISTORY (TH_ARReceiptNo,TH_Date,TH_Type,TH_THStatus,TH_BillToId,TH_CR,Session,SubFirm,Firm) values (@no,@d,'RECEIPT','C',@id,200,@s,@sf,@f)",
+                "@no", tag + "R", "@d", DateTime.Today, "@id", Customer, "@s", App.Session, "@sf", App.SubFirm, "@f", App.Organization);
             LOGIN login;
             QUOTATIONENTRY f = Open(out login);
             PickCustomer(f);
 
             App.Click(f, "btnLEDGER_Click");
             Form ledger = OpenForm<REPORT.PARTYOUTSTANDINGLEDGERFORM>();
-            CrystalReportViewer viewer = ledger.Controls.OfType<CrystalReportViewer>().Single();
-            ReportDocument rd = (ReportDocument)viewer.ReportSource;
+            ReportDocument rd = (ReportDocument)C<CrystalReportViewer>(ledger, "crystalReportViewer1").ReportSource;
 
-            Assert.True(rd.DataSourceTables.Sum(t => t.Rows.Count) > 0);
+            Assert.Equal(Customer, rd.ParameterValues["PARTYCODE"]);
+            Assert.Equal("SUNDRY DEBTORS", rd.ParameterValues["PARTYTYPE"]);
+            Assert.Equal("500.00", rd.ParameterValues["OPNDRAMT"]);
+            DataRow receipt = rd.DataSourceTables[0].Rows.Cast<DataRow>().Single();
+            Assert.Equal(tag + "R", receipt["TH_ARReceiptNo"]);
+            Assert.Equal(300m, receipt["BALANCE"]);
             ledger.Close();
             f.Close();
         }

@@ -131,6 +131,27 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         }
 
         [Fact]
+        public void HelpLists_PickCustomerAndParticular()
+        {
+            string party = Party();
+            string a = Product("GST12", 20);
+            SALEENTRY f = Open();
+            App.Click(f, "pbSUPPHELP_Click");
+            PickInSearch(party);
+            Assert.Equal(party + " NAME", C<TextBox>(f, "txtCUSTOMERNAME").Text);
+            App.Click(f, "pbPRODUCTHELP_Click");
+            PickInSearch(a);
+            Assert.Equal(a, C<TextBox>(f, "txtPARTICULAR").Text);
+            Assert.Equal("GST12", C<ComboBox>(f, "cmbTAX").Text);
+            App.Key(f, C<TextBox>(f, "txtAMOUNT"), Keys.Enter);
+            Save(f, party);
+            DataRow line = Lines(party).Rows[0];
+            Assert.Equal("NOS", line["TH_UOM"]);
+            Assert.Equal(20m, line["TH_RATE"]);
+            f.Close();
+        }
+
+        [Fact]
         public void Modify_LoadsBillThroughSaleProfileAndSavesItAgain()
         {
             string party = Party();
@@ -148,18 +169,35 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.Equal("236.00", Total(f, "txtGROSSAMOUNT"));
             Item(f, b, "1");
             Assert.Equal("278.00", Total(f, "txtGROSSAMOUNT"));
+            // the first line removed with its X button (a click on the header removes nothing)
+            DataGridView g = C<DataGridView>(f, "dgvITEM");
+            App.Call(f, "dgvITEM_CellContentClick", g, new DataGridViewCellEventArgs(0, -1));
+            g.CurrentCell = g.Rows[0].Cells[1];
+            App.Call(f, "dgvITEM_CellContentClick", g, new DataGridViewCellEventArgs(0, 0));
+            Assert.Equal("42.00", Total(f, "txtGROSSAMOUNT"));
             App.Click(f, "btnSAVE_Click");
 
             Assert.Contains("SALE ENTRY UPDATED SUCCESSFULLY", App.Messages);
             DataTable lines = Lines(party);
-            Assert.Equal(2, lines.Rows.Count);
-            Assert.True(lines.Rows.Cast<DataRow>().All(r => (string)r["TH_No"] == billno && (string)r["TH_Prefix"] == "B-"));
+            Assert.Equal(1, lines.Rows.Count);
+            Assert.Equal(b, lines.Rows[0]["TH_PARTICULAR"]);
+            Assert.Equal(1, lines.Rows[0]["TH_SNO"]);
+            Assert.Equal(billno, lines.Rows[0]["TH_No"]);
+            Assert.Equal("B-", lines.Rows[0]["TH_Prefix"]);
             DataTable ledger = Lines(party, "ARSALE");
             Assert.Equal(1, ledger.Rows.Count);
-            Assert.Equal(278m, ledger.Rows[0]["TH_DR"]);
+            Assert.Equal(42m, ledger.Rows[0]["TH_DR"]);
             Assert.Equal(50m, ledger.Rows[0]["TH_CR"]);
-            Assert.Equal(48m, Qoh(a));
+            Assert.Equal(50m, Qoh(a));
             Assert.Equal(49m, Qoh(b));
+
+            // a new bill after the modify does not take over the settled amount
+            C<RadioButton>(f, "rbtnNEW").Checked = true;
+            string other = Party();
+            Customer(f, other);
+            Item(f, b, "1");
+            Save(f, other);
+            Assert.Equal(0m, Lines(other, "ARSALE").Rows[0]["TH_CR"]);
             f.Close();
         }
 
@@ -185,7 +223,7 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         }
 
         [Fact]
-        public void PrintPreview_ShowsTheBillLines()
+        public void Print_PreviewAndPrinterGetTheBillLines()
         {
             string party = Party();
             string a = Product("GST18", 100), b = Product("NT", 5);
@@ -205,6 +243,15 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.Equal(party + " NAME", rows.Rows[0]["PartyName"]);
             Assert.Equal("ORIGINAL", doc.ParameterValues["BILLCOPY"]);
             p.Close();
+
+            // direct print: the stand-in printer writes the report to standard output
+            var printed = new System.IO.StringWriter();
+            var stdout = Console.Out;
+            Console.SetOut(printed);
+            try { App.Click(f, "pbPRINT_Click"); }
+            finally { Console.SetOut(stdout); }
+            Assert.Contains("PRINT to", printed.ToString());
+            Assert.Contains(b, printed.ToString());
             f.Close();
         }
 

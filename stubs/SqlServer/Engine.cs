@@ -534,7 +534,7 @@ static class Conv
                 return Fmt(u == "DATE" ? dt.Date : dt);
             default:
                 string s;
-                if (v is long) s = v.ToString();
+                if (v is long lv) s = scaleHint != null ? ((double)lv).ToString("F" + scaleHint, Inv) : lv.ToString();
                 else if (v is double d) s = scaleHint != null ? d.ToString("F" + scaleHint, Inv) : d.ToString("0.##########", Inv);
                 else if (v is byte[] bytes) s = Encoding.Latin1.GetString(bytes);
                 else
