@@ -167,7 +167,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.dgvMENU.AllowUserToAddRows = false;
             this.dgvMENU.AllowUserToDeleteRows = false;
-            this.dgvMENU.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvMENU.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvMENU.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
             this.dgvMENU.Location = new System.Drawing.Point(12, 140);
             this.dgvMENU.MultiSelect = false;

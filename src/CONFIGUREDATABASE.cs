@@ -8,7 +8,7 @@ namespace SALEPURCHASEMINIAPPLICATION
     /// <summary>
     /// The server, database, user and password of the "SPCON" connection string that DataLAccess
     /// reads from the program's settings file. TEST opens a connection with them; SAVE writes them
-    /// back, the string's other keys kept.
+    /// back into that file, the string's other keys kept.
     /// </summary>
     public partial class CONFIGUREDATABASE : Form
     {
@@ -77,7 +77,9 @@ namespace SALEPURCHASEMINIAPPLICATION
                 config.ConnectionStrings.ConnectionStrings["SPCON"].ConnectionString = CONNECTIONSTRING();
                 config.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("connectionStrings");
-                MessageBox.Show("Database Configured Successfully");
+                // The main window made its connection at start, so the new settings take effect
+                // when the program is started again.
+                MessageBox.Show("Database Configured Successfully. Please restart the application.");
             }
             catch (Exception ex)
             {

@@ -632,9 +632,10 @@ namespace SALEPURCHASEMINIAPPLICATION
                 da.Fill(dsSSN, "PCSNP_SESSION");
                 if (dsSSN.Tables["PCSNP_SESSION"].Rows.Count > 0)
                 {
-                    // The stored dates are shown through DateTime.ToString in the current culture.
-                    dateStart.Text = dsSSN.Tables["PCSNP_SESSION"].Rows[0]["StartDate"].ToString();
-                    dateEnd.Text = dsSSN.Tables["PCSNP_SESSION"].Rows[0]["EndDate"].ToString();
+                    // The stored dates are set as values: Mono's picker parses Text only in its own
+                    // "dd MMMM yyyy" format.
+                    dateStart.Value = Convert.ToDateTime(dsSSN.Tables["PCSNP_SESSION"].Rows[0]["StartDate"]);
+                    dateEnd.Value = Convert.ToDateTime(dsSSN.Tables["PCSNP_SESSION"].Rows[0]["EndDate"]);
                     if (dsSSN.Tables["PCSNP_SESSION"].Rows[0]["SsnType"].ToString().Equals("AS"))
                     {
                         rbtnAttachSame.Checked = true;
@@ -647,13 +648,18 @@ namespace SALEPURCHASEMINIAPPLICATION
                     {
                         chkSession.Checked = true;
                     }
+                    else
+                    {
+                        // An inactive session must not keep the tick of the one shown before.
+                        chkSession.Checked = false;
+                    }
                 }
                 else
                 {
                     // An unknown session resets both pickers to now. Before creating, they must be
                     // set to 1 April and 31 March of the typed years.
-                    dateStart.Text = DateTime.Now.ToString();
-                    dateEnd.Text = DateTime.Now.ToString();
+                    dateStart.Value = DateTime.Now;
+                    dateEnd.Value = DateTime.Now;
                     rbtnAttachSame.Checked = true;
                     chkSession.Checked = false;
                 }

@@ -192,7 +192,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.dgvDEFAULTFORM.AllowUserToAddRows = false;
             this.dgvDEFAULTFORM.AllowUserToDeleteRows = false;
-            this.dgvDEFAULTFORM.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvDEFAULTFORM.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvDEFAULTFORM.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
             this.dgvDEFAULTFORM.Location = new System.Drawing.Point(12, 172);
             this.dgvDEFAULTFORM.MultiSelect = false;

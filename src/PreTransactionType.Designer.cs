@@ -281,7 +281,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.dgvPRETRANTYPE.AllowUserToAddRows = false;
             this.dgvPRETRANTYPE.AllowUserToDeleteRows = false;
-            this.dgvPRETRANTYPE.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvPRETRANTYPE.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvPRETRANTYPE.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
             this.dgvPRETRANTYPE.Location = new System.Drawing.Point(12, 305);
             this.dgvPRETRANTYPE.MultiSelect = false;

@@ -167,7 +167,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // 
             this.dgvSETTLEMENT.AllowUserToAddRows = false;
             this.dgvSETTLEMENT.AllowUserToDeleteRows = false;
-            this.dgvSETTLEMENT.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
+            this.dgvSETTLEMENT.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvSETTLEMENT.BackgroundColor = System.Drawing.SystemColors.ButtonHighlight;
             this.dgvSETTLEMENT.Location = new System.Drawing.Point(12, 140);
             this.dgvSETTLEMENT.MultiSelect = false;

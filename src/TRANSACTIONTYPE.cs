@@ -276,6 +276,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                 // code box was already checked above, before it is cleared here.
                 if (cmbCodeType.Text.Equals("2- Manually"))
                 {
+                    // The type code is kept for a manual series too, not left from an earlier type.
+                    ttype = target.Substring(0, target.IndexOf(" "));
                     txtCodePrefix.Text = "";
                     txtCode.Text = "";
                     no = 2;

@@ -34,12 +34,13 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         [Fact]
         public void SettlementModeIsSavedChangedDeletedAndOfferedByTheVoucher()
         {
-            SETTLEMENTMODEMASTER f = Open(new SETTLEMENTMODEMASTER());
+            LOGIN login = App.Login();
+            SETTLEMENTMODEMASTER f = App.Open(login, new SETTLEMENTMODEMASTER());
             TextBox mode = C<TextBox>(f, "txtSETTLEMENTMODE");
             mode.Text = tag;
             App.Click(f, "btnSave_Click");
             Assert.Equal(1, Count("select count(*) from PCSNP_SETTLEMENTMODE where SettlementMode=@m", "@m", tag));
-            RECEIPTVOUCHERONE voucher = Open(new RECEIPTVOUCHERONE());
+            RECEIPTVOUCHERONE voucher = App.Open(login, new RECEIPTVOUCHERONE());
             Assert.Contains(tag, C<ComboBox>(voucher, "cmbMODE").Items.Cast<DataRowView>().Select(r => r["SettlementMode"].ToString()));
             voucher.Close();
 
@@ -99,7 +100,7 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             App.Exec("insert into PCSNP_FIRM (Organization_Name) values (@s)", "@s", sub);
             App.Exec("insert into PCSNP_PARTYMASTER (PartyId,PartyName,PartyForm,Status) values (@p,@p,'PartyMaster','Active')", "@p", tag);
             foreach (string type in new[] { "SALE", "QUOTATION" })
-                App.Exec("insert into PCSNP_TRIPHISTORY (TH_No,TH_Date,TH_BillToId,TH_PARTICULAR,TH_AMOUNT,TH_Type,Session,SubFirm,Firm) values (@No,@Date,@No,'PEN',10,@Type,@Ssn,@Sub,@Firm)",
+                App.Exec("insert into PCSNP_TRIPHISTORY (TH_No,TH_Date,TH_BillToId,TH_PARTICULAR,TH_AMOUNT,TH_VaraiPavti,TH_Type,Session,SubFirm,Firm) values (@No,@Date,@No,'PEN',10,0,@Type,@Ssn,@Sub,@Firm)",
                     "@No", tag, "@Date", new DateTime(2026, 5, 2), "@Type", type, "@Ssn", App.Session, "@Sub", sub, "@Firm", App.Organization);
             SETHEADERFOOTER f = Open(new SETHEADERFOOTER());
             C<ComboBox>(f, "cmbFIRM").Text = sub;

@@ -53,7 +53,7 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         }
 
         // typed into the particular box, taken from its list, then Enter on the amount makes the line
-        static void Item(SALEENTRY f, string product, string qty, string tax = null, string amount = "")
+        static void Item(SALEENTRY f, string product, string qty, string tax = null)
         {
             TextBox t = C<TextBox>(f, "txtPARTICULAR");
             t.Text = product;
@@ -61,7 +61,6 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             App.Key(f, t, Keys.Enter);
             C<TextBox>(f, "txtQUANTITY").Text = qty;
             if (tax != null) C<ComboBox>(f, "cmbTAX").Text = tax;
-            C<TextBox>(f, "txtAMOUNT").Text = amount;
             App.Key(f, C<TextBox>(f, "txtAMOUNT"), Keys.Enter);
         }
 
@@ -172,7 +171,6 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             // the first line removed with its X button (a click on the header removes nothing)
             DataGridView g = C<DataGridView>(f, "dgvITEM");
             App.Call(f, "dgvITEM_CellContentClick", g, new DataGridViewCellEventArgs(0, -1));
-            g.CurrentCell = g.Rows[0].Cells[1];
             App.Call(f, "dgvITEM_CellContentClick", g, new DataGridViewCellEventArgs(0, 0));
             Assert.Equal("42.00", Total(f, "txtGROSSAMOUNT"));
             App.Click(f, "btnSAVE_Click");
@@ -227,6 +225,7 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         {
             string party = Party();
             string a = Product("GST18", 100), b = Product("NT", 5);
+            App.Exec("update PCSNP_FIRM set Phone_No='020-5550100' where Organization_Name=@f and isnull(Phone_No,'')=''", "@f", App.SubFirm);
             SALEENTRY f = Open();
             Customer(f, party);
             Item(f, a, "1");
@@ -242,6 +241,7 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.Equal(new[] { a, b }, rows.Rows.Cast<DataRow>().Select(r => r["TH_PARTICULAR"].ToString()).ToArray());
             Assert.Equal(party + " NAME", rows.Rows[0]["PartyName"]);
             Assert.Equal("ORIGINAL", doc.ParameterValues["BILLCOPY"]);
+            Assert.Equal(App.Scalar("select Phone_No from PCSNP_FIRM where Organization_Name=@f", "@f", App.SubFirm), doc.ParameterValues["PHONENO"]);
             p.Close();
 
             // direct print: the stand-in printer writes the report to standard output

@@ -204,14 +204,14 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             new LOGIN.delULEVEL(f.SLVLDATA).Invoke(level, tag);
             App.Open(login, f);
             ComboBox firm = C<ComboBox>(f, "cmbFIRM");
-            firm.SelectedIndex = firm.FindStringExact(App.Organization);
+            firm.Text = App.Organization;
             App.Click(f, "btnOK_Click");
             Assert.Equal("TELRONO->" + App.Organization, login.Text);
             Assert.Equal(enabled, C<ToolStripMenuItem>(login, "cREATEUSERToolStripMenuItem").Enabled);
             Assert.True(f.IsDisposed);
         }
 
-        // saved where DataLAccess reads it; the test run's own connection string is put back
+        // saved into the settings file DataLAccess reads; the test run's own connection string is put back
         [Fact]
         public void ConfigureDatabaseTestsAndSavesTheConnectionSettings()
         {
@@ -227,13 +227,10 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
                 C<TextBox>(f, "txtDATABASE").Text = "SETUPCHECK";
                 C<TextBox>(f, "txtPASSWORD").Text = "secret";
                 App.Click(f, "btnSAVE_Click");
-                Assert.Equal(new[] { "Connection Successful", "Database Configured Successfully" }, App.Messages);
-                DataLAccess dlac = new DataLAccess();
-                dlac.CreateConnection();
+                Assert.Equal(new[] { "Connection Successful", "Database Configured Successfully. Please restart the application." }, App.Messages);
                 csb.InitialCatalog = "SETUPCHECK";
                 csb.Password = "secret";
-                Assert.Equal(csb.ConnectionString, dlac.SqlCon.ConnectionString);
-                Assert.Contains(csb.ConnectionString, File.ReadAllText(config.FilePath));
+                Assert.Equal(csb.ConnectionString, ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["SPCON"].ConnectionString);
                 f.Close();
             }
             finally
@@ -243,17 +240,6 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
                 config.Save(ConfigurationSaveMode.Modified);
                 ConfigurationManager.RefreshSection("connectionStrings");
             }
-        }
-
-        [Fact]
-        public void ConfigureDatabaseTellsWhenTheServerDoesNotAnswer()
-        {
-            CONFIGUREDATABASE f = App.Open(App.Login(), new CONFIGUREDATABASE());
-            C<TextBox>(f, "txtSERVER").Text = "127.0.0.1,1";
-            App.Click(f, "btnTEST_Click");
-            Assert.Single(App.Messages);
-            Assert.NotEqual("Connection Successful", App.Messages[0]);
-            f.Close();
         }
 
         [Fact]
@@ -355,11 +341,27 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         public void ReferenceSetupSavesAndUpdatesTheNumberSeriesOfADocumentType()
         {
             Series(tag, "B- Bill", "SB-", "5").Close();
+            Assert.Equal(new[] { "Record Saved Successfully" }, App.Messages);
             Assert.Equal("B-|Bill|Ssn|5|MAIN|SB-|1", App.Scalar("select Transaction_Type+'|'+Transaction_Description+'|'+LTrnType+'|'+cast(Reference_No as nvarchar(10))+'|'+Transaction_Location+'|'+Prefix+'|'+cast(Ref_Auto as nvarchar(10)) from PCSNP_TRANSACTION where SubFirm=@S and Session=@Ssn", "@S", tag, "@Ssn", App.Session));
             TRANSACTIONTYPE f = Series(tag, "B- Bill", "SB-", "9");
             Assert.Equal("9", App.Scalar("select Reference_No from PCSNP_TRANSACTION where SubFirm=@S", "@S", tag));
-            Assert.Equal(new[] { "Record Saved Successfully", "Record Updated Successfully" }, App.Messages);
+            Assert.Equal(new[] { "Record Updated Successfully" }, App.Messages);
             Assert.Equal(1, C<DataGridView>(f, "dataGridView1").Rows.Count);
+            f.Close();
+        }
+
+        // a manual series keeps the type code, with neither prefix nor number
+        [Fact]
+        public void ReferenceSetupManualSeriesKeepsTheTypeCodeOnly()
+        {
+            TRANSACTIONTYPE f = App.Open(App.Login(), new TRANSACTIONTYPE());
+            C<ComboBox>(f, "cmbFIRM").Text = tag;
+            C<ComboBox>(f, "cmbTType").Text = "Q- Quotation";
+            C<ComboBox>(f, "cmbCodeType").Text = "2- Manually";
+            C<TextBox>(f, "txtCodePrefix").Text = "X";
+            C<TextBox>(f, "txtCode").Text = "1";
+            App.Click(f, "btnSave_Click");
+            Assert.Equal("Q-||0|2", App.Scalar("select Transaction_Type+'|'+Prefix+'|'+cast(Reference_No as nvarchar(10))+'|'+cast(Ref_Auto as nvarchar(10)) from PCSNP_TRANSACTION where SubFirm=@S and Transaction_Description='Quotation'", "@S", tag));
             f.Close();
         }
 

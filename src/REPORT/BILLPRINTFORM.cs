@@ -108,6 +108,21 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     printimage = false;
                 }
 
+                // the sub-firm's contact details, as the bill's own print takes them
+                string finfoc = "select Phone_No,Mobile_No,Email_Id,TIN_No,CST_No from TELRONO_FIRM where Organization_Name=@Organization_Name";
+                da = new SqlDataAdapter(finfoc, con);
+                da.SelectCommand.Parameters.AddWithValue("@Organization_Name", this.subfirm);
+                ds = new DataSet();
+                da.Fill(ds, "TELRONO_FIRM");
+                if (ds.Tables["TELRONO_FIRM"].Rows.Count > 0)
+                {
+                    phno = ds.Tables["TELRONO_FIRM"].Rows[0]["Phone_No"].ToString();
+                    mobno = ds.Tables["TELRONO_FIRM"].Rows[0]["Mobile_No"].ToString();
+                    emailid = ds.Tables["TELRONO_FIRM"].Rows[0]["Email_Id"].ToString();
+                    gstinno = ds.Tables["TELRONO_FIRM"].Rows[0]["TIN_No"].ToString();
+                    cstno = ds.Tables["TELRONO_FIRM"].Rows[0]["CST_No"].ToString();
+                }
+
                 // All trip queries filter on TH_Type "SALE" plus bill number, session, sub-firm
                 // and firm, so they all address the same trip.
                 string tqry = "SELECT TELRONO_TRIPHISTORY.TH_VaraiPavti FROM TELRONO_TRIPHISTORY where TELRONO_TRIPHISTORY.TH_No=@TH_No and TELRONO_TRIPHISTORY.TH_Type=@TH_Type and TELRONO_TRIPHISTORY.Session=@Session and TELRONO_TRIPHISTORY.SubFirm=@SubFirm and TELRONO_TRIPHISTORY.Firm=@Firm";
