@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using SALEPURCHASEMINIAPPLICATION.CLASS;
 using Xunit;
@@ -82,6 +83,24 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
                 Assert.DoesNotContain("->", login.Text);
                 login.Close();
             }
+        }
+
+        [Fact]
+        public void ScreenOpenedFromTheMenuIsListedInTheWindowsMenuAndBroughtForwardByIt()
+        {
+            LOGIN login = App.Login();
+            App.Click(login, "gENERATEBILLToolStripMenuItem_Click");
+            SALEENTRY bill = Application.OpenForms.OfType<SALEENTRY>().Single();
+            Assert.Same(login, bill.Owner);
+            ToolStripMenuItem windows = App.Get<ToolStripMenuItem>(login, "wINDOWSToolStripMenuItem");
+            ToolStripItem item = windows.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == bill.Text);
+            App.Click(login, "btnGENERATEBILL_Click");
+            Assert.Single(Application.OpenForms.OfType<SALEENTRY>());
+            item.PerformClick();
+            Application.DoEvents();
+            Assert.True(bill.Visible);
+            bill.Close();
+            login.Close();
         }
     }
 }
