@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -101,6 +102,35 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.True(bill.Visible);
             bill.Close();
             login.Close();
+        }
+
+        // every menu item and button of the work panel opens its screen, owned by the main window, with no error
+        [Fact]
+        public void EveryMenuItemAndButtonOpensItsScreen()
+        {
+            LOGIN login = App.Login();
+            App.Answer = DialogResult.No;
+            List<string> failed = new List<string>();
+            Panel work = App.Get<Panel>(login, "panel2");
+            App.Get<Panel>(login, "panel1").Visible = false;
+            work.Visible = true;
+            login.MENUENABLED();
+            IEnumerable<object> items = work.Controls.OfType<MenuStrip>().SelectMany(m => m.Items.OfType<ToolStripMenuItem>())
+                .SelectMany(m => m.DropDownItems.OfType<ToolStripMenuItem>()).Cast<object>().Concat(work.Controls.OfType<Button>());
+            foreach (object item in items)
+            {
+                string name = item is Control ? ((Control)item).Name : ((ToolStripItem)item).Name;
+                if (name == "" || name.StartsWith("lOGOUT") || name.StartsWith("eXIT") || name == "btnLOGOUT") continue;
+                if (item is Button) ((Button)item).Visible = true; else ((ToolStripItem)item).Visible = true;
+                App.Messages.Clear();
+                if (item is Button) ((Button)item).PerformClick(); else ((ToolStripItem)item).PerformClick();
+                Application.DoEvents();
+                Form opened = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Owner == login && f.Visible);
+                if (opened == null || App.Messages.Count > 0) failed.Add(name + " " + string.Join(";", App.Messages));
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f != login).ToList()) f.Dispose();
+            }
+            login.Close();
+            Assert.Empty(failed);
         }
     }
 }
