@@ -293,6 +293,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                 txtMRP.Text = ""; txtPURCOST.Text = ""; txtQUANTITY.Text = "1"; txtAMOUNT.Text = "";
                 txtREMARK.Text = ""; txtINVOICENO.Text = "";
                 DEFPARTICULARBIND(); chkISLEDGER.Checked = true;
+                settamount = 0;
                 GETREFERENCEBIND();
                 cmbFIRM.Focus();
             }

@@ -214,6 +214,26 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         }
 
         [Fact]
+        public void PrintSendsTheOrderToThePrinter()
+        {
+            LOGIN login;
+            ORDERENTRY f = Open(out login);
+            string no = SaveOrder(f);
+            f.LoadExistingOrder(no, "ORDERFORMAT", login.label13, App.SubFirm, App.Organization);
+
+            System.IO.StringWriter printed = new System.IO.StringWriter();
+            System.IO.TextWriter stdout = Console.Out;
+            Console.SetOut(printed);
+            try { App.Click(f, "pbPRINT_Click"); }
+            finally { Console.SetOut(stdout); }
+
+            Assert.Contains("REPORT ORDERFORMAT.rpt", printed.ToString());
+            Assert.Contains(Item1, printed.ToString());
+            Assert.Contains(Item2, printed.ToString());
+            f.Close();
+        }
+
+        [Fact]
         public void HelpListsPickTheCustomerAndTheParticular()
         {
             LOGIN login;

@@ -177,6 +177,12 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.Equal(670m, ledger["TH_CR"]);
             Assert.Equal(100m, ledger["TH_DR"]);
             Assert.Equal("OWNER", ledger["TH_MUid"]);
+
+            // a purchase loaded and then left for a new one does not hand on its settled amount
+            LoadThroughSearch(pe, inv);
+            C<RadioButton>(pe, "rbtnNEW").Checked = true;
+            string next = NewPurchase(pe, Supplier(), U("I"), r, "1");
+            Assert.Equal(0m, Rows(next, "ASPURCHASE").Rows[0]["TH_DR"]);
             pe.Close();
         }
 

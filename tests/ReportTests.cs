@@ -236,11 +236,12 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         }
 
         [Theory]
-        [InlineData("RPT DC")]
-        [InlineData("")]
-        public void DebtorCreditorOutstandingShowsTheGroupsLedgerRows(string sub)
+        [InlineData("RPT DC", true, new[] { "RPT1", "RPT2" })]
+        [InlineData("", true, new[] { "RPT1", "RPT2" })]
+        [InlineData("RPT DC", false, new[] { "RPT1", "RPT2", "RPT4" })]
+        public void DebtorCreditorOutstandingShowsTheGroupsLedgerRows(string sub, bool withdate, string[] nos)
         {
-            string party = "RPTDC" + sub.Length;
+            string party = "RPTDC" + sub.Length + withdate;
             Party(party, "PartyMaster", "SUNDRY DEBTORS");
             App.Exec("insert into TELRONO_POPNBAL (OpnPCode,OpnBalType,OpnDebit,OpnCredit,OpnActive,OpnSession,OpnSubFirm,OpnFirm) values (@Party,'DR',50,0,'Active',@Session,'RPT DC',@Firm)",
                 "@Party", party, "@Session", App.Session, "@Firm", App.Organization);
@@ -250,8 +251,9 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Trip("RPT DC", "ARSALE", 4, "C", 25, party);
             DEBTORCREDITOROUTSTANDINGFORM dialog = Dialog(new DEBTORCREDITOROUTSTANDINGFORM(), sub);
             Assert.Equal("SUNDRY DEBTORS", App.Get<ComboBox>(dialog, "cmbGROUP").Text);
+            App.Get<RadioButton>(dialog, "rbtnWOD").Checked = !withdate;
             ReportDocument doc = Ok<DEBTORCREDITOROUTSTANDINGREPORTFORM>(dialog);
-            Assert.Equal(new[] { "RPT1", "RPT2" }, doc.DataSourceTables[0].Select("TH_BillToId='" + party + "'").Select(r => r["TH_No"].ToString()).OrderBy(s => s).ToArray());
+            Assert.Equal(nos, doc.DataSourceTables[0].Select("TH_BillToId='" + party + "'").Select(r => r["TH_No"].ToString()).OrderBy(s => s).ToArray());
             Assert.Equal(sub == "" ? App.Organization : sub, doc.ParameterValues["FIRM"]);
         }
     }

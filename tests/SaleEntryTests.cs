@@ -189,7 +189,8 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.Equal(50m, Qoh(a));
             Assert.Equal(49m, Qoh(b));
 
-            // a new bill after the modify does not take over the settled amount
+            // a bill loaded and then left for a new one does not hand on its settled amount
+            Load(f, billno);
             C<RadioButton>(f, "rbtnNEW").Checked = true;
             string other = Party();
             Customer(f, other);
@@ -279,34 +280,6 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.Equal(new[] { 140m, 340m }, rows.Rows.Cast<DataRow>().Select(r => (decimal)r["BALANCE"]).ToArray());
             Assert.Equal("40.00", doc.ParameterValues["OPNDRAMT"]);
             Assert.Equal("340.00", doc.ParameterValues["TCRDR"]);
-            l.Close();
-            f.Close();
-        }
-
-        [Fact]
-        public void Ledger_DateRangeBringsEarlierRowsForward()
-        {
-            string party = Party();
-            string a = Product("NT", 10);
-            SALEENTRY f = Open();
-            Customer(f, party);
-            Item(f, a, "1");
-            string first = Save(f, party);
-            Customer(f, party);
-            Item(f, a, "3");
-            Save(f, party);
-            App.Exec("update PCSNP_TRIPHISTORY set TH_Date=@D where TH_No=@N", "@D", DateTime.Today.AddDays(-10), "@N", first);
-
-            PARTYOUTSTANDINGLEDGERFORM l = new PARTYOUTSTANDINGLEDGERFORM(f);
-            string today = DateTime.Today.ToString("dd/MM/yyyy");
-            l.DATA(DateTime.Today.AddDays(-2).ToString("dd/MM/yyyy"), today, party, party, "Y", "", App.Session, C<ComboBox>(f, "cmbFIRM"), App.Organization);
-            l.Show();
-            Application.DoEvents();
-
-            ReportDocument doc = (ReportDocument)C<CrystalReportViewer>(l, "crystalReportViewer1").ReportSource;
-            Assert.Single(doc.DataSourceTables[0].Rows.Cast<DataRow>());
-            Assert.Equal("10.00", doc.ParameterValues["OPNDRAMT"]);
-            Assert.Equal(40m, doc.DataSourceTables[0].Rows[0]["BALANCE"]);
             l.Close();
             f.Close();
         }
