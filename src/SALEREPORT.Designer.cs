@@ -246,13 +246,13 @@ namespace SALEPURCHASEMINIAPPLICATION
         private System.Windows.Forms.ToolStripButton toolStripAlert;
         private System.Windows.Forms.ToolStripButton toolStripPrint;
         private System.Windows.Forms.Label label44;
-        private System.Windows.Forms.ComboBox cmbFIRM;
+        protected System.Windows.Forms.ComboBox cmbFIRM;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.DateTimePicker dateFROM;
+        protected System.Windows.Forms.DateTimePicker dateFROM;
         private System.Windows.Forms.Label label2;
-        private System.Windows.Forms.DateTimePicker dateTO;
+        protected System.Windows.Forms.DateTimePicker dateTO;
         private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.ComboBox cmbSTATUS;
+        protected System.Windows.Forms.ComboBox cmbSTATUS;
         private System.Windows.Forms.Button btnOK;
         private System.Windows.Forms.Button btnCLOSE;
     }

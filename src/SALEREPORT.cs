@@ -7,7 +7,7 @@ namespace SALEPURCHASEMINIAPPLICATION
 {
     /// <summary>
     /// Report filter dialog. OK opens REPORT.SALEREPORTFORM with the chosen firm, date range and
-    /// status.
+    /// status; PURCHASEREPORT and QUOTATIONREPORT are this dialog for their own viewers.
     /// </summary>
     public partial class SALEREPORT : Form
     {
@@ -15,7 +15,7 @@ namespace SALEPURCHASEMINIAPPLICATION
         DataLAccess dlac = new DataLAccess();
         SqlDataAdapter da;
         DataSet ds, dsCMPINFO;
-        string organization, session;
+        protected string organization, session, title = "SALE REPORT";
 
         public SALEREPORT()
         {
@@ -29,7 +29,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             LOGIN f = (LOGIN)this.Owner;
             session = f.label13.Text;
             organization = f.Text.Substring(f.Text.IndexOf("->") + 2);
-            Text = "SALE REPORT->" + organization;
+            Text = title + "->" + organization;
             BINDCOMPANY();
             ActiveControl = cmbFIRM;
         }
@@ -71,7 +71,12 @@ namespace SALEPURCHASEMINIAPPLICATION
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            // The viewer reads the picker text ("dd MMMM yyyy") and the combo boxes themselves.
+            SHOWREPORT();
+        }
+
+        // The viewer reads the picker text ("dd MMMM yyyy") and the combo boxes themselves.
+        protected virtual void SHOWREPORT()
+        {
             REPORT.SALEREPORTFORM ff = new REPORT.SALEREPORTFORM();
             ff.DATA(dateFROM.Text, dateTO.Text, cmbSTATUS, session, cmbFIRM, organization);
             ff.Show();
