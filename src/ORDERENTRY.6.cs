@@ -23,6 +23,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                 IniFile ini = new IniFile("C:\\SPMISCELLANEOUSREPORTS\\SETTING.ini");
                 showorderlist = ini.IniReadValue("SP", "SHOWORDERLIST");
                 billformat = ini.IniReadValue("SP", "ORDERFORMAT");
+                valuetype = ini.IniReadValue("SP", "ROUNDTYPE");
+                double.TryParse(ini.IniReadValue("SP", "ROUNDVALUE"), out roundvalue);
                 // a customer typed in without a pick from the list still saves a party type
                 pvtype = "";
                 cmbSTATUS.Text = "P-Pending";

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using SALEPURCHASEMINIAPPLICATION.CLASS;
 
 namespace SALEPURCHASEMINIAPPLICATION
 {
@@ -16,6 +17,10 @@ namespace SALEPURCHASEMINIAPPLICATION
             mname = Environment.MachineName;
             pvtype = ""; statetype = "INTRA"; Structaxtype = ""; settamount = 0;
             this.Text = "PURCHASE ENTRY->" + organization;
+            // the round-off rule, kept with the program's other settings
+            IniFile ini = new IniFile("C:\\SPMISCELLANEOUSREPORTS\\SETTING.ini");
+            valuetype = ini.IniReadValue("SP", "ROUNDTYPE");
+            double.TryParse(ini.IniReadValue("SP", "ROUNDVALUE"), out roundvalue);
             try
             {
                 // Binding and then naming the firm fire cmbFIRM_TextChanged, which clears the form and

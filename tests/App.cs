@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using SALEPURCHASEMINIAPPLICATION;
@@ -113,6 +115,19 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
                 if (f != null) { f.SetValue(target, value); return; }
             }
             throw new MissingFieldException(target.GetType().Name, field);
+        }
+
+        // the program's settings file C:\SPMISCELLANEOUSREPORTS\SETTING.ini, here without the drive, holding these [SP]
+        // keys until Dispose; the screens read it when they load
+        public sealed class Settings : IDisposable
+        {
+            const string file = "/SPMISCELLANEOUSREPORTS/SETTING.ini";
+            public Settings(params string[] keys)
+            {
+                Directory.CreateDirectory(Path.GetDirectoryName(file));
+                File.WriteAllLines(file, new[] { "[SP]" }.Concat(keys));
+            }
+            public void Dispose() { File.Delete(file); }
         }
 
         public static SqlConnection Connection()

@@ -281,13 +281,13 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             f.Close();
         }
 
-        // the main window's list as btnLogin_Click sets it up when SHOWORDERLIST is Y (App.Login leaves organization unset)
+        // the main window's list as btnLogin_Click sets it up when LOGIN read SHOWORDERLIST Y from the settings file
         static ListView PendingList(LOGIN login)
         {
             ListView lv = C<ListView>(login, "lvPendingOrders");
-            App.Set(login, "organization", App.Organization);
             C<Panel>(login, "panel1").Hide();
             C<Panel>(login, "panel2").Show();
+            if (!App.Get<string>(login, "showorderlist").Equals("Y")) return lv;
             lv.Visible = true;
             App.Call(login, "SetupPendingOrderListView");
             App.Call(login, "SetListViewRowHeight");
@@ -306,38 +306,41 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         [Fact]
         public void PendingListShowsPendingOrdersAndOpensAndViewsThem()
         {
-            LOGIN login;
-            ORDERENTRY f = Open(out login);
-            string pending = SaveOrder(f, "P-Pending", "02/05/2026", "09/05/2026");
-            string done = SaveOrder(f, "C-Completed");
-            f.Close();
+            using (new App.Settings("SHOWORDERLIST=Y", "ORDERFORMAT=ORDER"))
+            {
+                LOGIN login;
+                ORDERENTRY f = Open(out login);
+                string pending = SaveOrder(f, "P-Pending", "02/05/2026", "09/05/2026");
+                string done = SaveOrder(f, "C-Completed");
+                f.Close();
 
-            ListView lv = PendingList(login);
-            ListViewItem item = lv.Items.Cast<ListViewItem>().Single(i => i.Text == pending);
-            Assert.DoesNotContain(lv.Items.Cast<ListViewItem>(), i => i.Text == done);
-            Assert.Equal(tag + " TRADERS", item.SubItems[1].Text);
-            Assert.Equal("02/05/2026", item.SubItems[3].Text);
-            Assert.Equal("09/05/2026", item.SubItems[4].Text);
+                ListView lv = PendingList(login);
+                ListViewItem item = lv.Items.Cast<ListViewItem>().Single(i => i.Text == pending);
+                Assert.DoesNotContain(lv.Items.Cast<ListViewItem>(), i => i.Text == done);
+                Assert.Equal(tag + " TRADERS", item.SubItems[1].Text);
+                Assert.Equal("02/05/2026", item.SubItems[3].Text);
+                Assert.Equal("09/05/2026", item.SubItems[4].Text);
 
-            ClickCell(login, lv, pending, 6);
-            ORDERENTRY opened = App.Get<ORDERENTRY>(login, "oRDERENTRY");
-            Assert.True(opened.Visible);
-            Assert.True(C<RadioButton>(opened, "rbtnMODIFY").Checked);
-            Assert.Equal(pending, C<TextBox>(opened, "txtREFERENCENO").Text);
-            Assert.Equal(2, C<DataGridView>(opened, "dgvITEM").Rows.Count);
-            Assert.Equal("09/05/2026", C<MaskedTextBox>(opened, "mtbDeliveryDate").Text);
+                ClickCell(login, lv, pending, 6);
+                ORDERENTRY opened = App.Get<ORDERENTRY>(login, "oRDERENTRY");
+                Assert.True(opened.Visible);
+                Assert.True(C<RadioButton>(opened, "rbtnMODIFY").Checked);
+                Assert.Equal(pending, C<TextBox>(opened, "txtREFERENCENO").Text);
+                Assert.Equal(2, C<DataGridView>(opened, "dgvITEM").Rows.Count);
+                Assert.Equal("09/05/2026", C<MaskedTextBox>(opened, "mtbDeliveryDate").Text);
 
-            ClickCell(login, lv, pending, 5);
-            Form print = OpenForm<REPORT.ORDERPRINTFORM>();
-            ReportDocument rd = (ReportDocument)C<CrystalReportViewer>(print, "crystalReportViewer1").ReportSource;
-            Assert.Equal(2, rd.DataSourceTables[0].Rows.Count);
-            print.Close();
+                ClickCell(login, lv, pending, 5);
+                Form print = OpenForm<REPORT.ORDERPRINTFORM>();
+                ReportDocument rd = (ReportDocument)C<CrystalReportViewer>(print, "crystalReportViewer1").ReportSource;
+                Assert.EndsWith("\\ORDER.rpt", rd.FileName);
+                Assert.Equal(2, rd.DataSourceTables[0].Rows.Count);
+                print.Close();
 
-            // with SHOWORDERLIST Y a change in the order form refreshes the main window's list
-            App.Set(opened, "showorderlist", "Y");
-            App.Click(opened, "btnDELETE_Click");
-            Assert.DoesNotContain(lv.Items.Cast<ListViewItem>(), i => i.Text == pending);
-            opened.Close();
+                // with SHOWORDERLIST Y a change in the order form refreshes the main window's list
+                App.Click(opened, "btnDELETE_Click");
+                Assert.DoesNotContain(lv.Items.Cast<ListViewItem>(), i => i.Text == pending);
+                opened.Close();
+            }
         }
 
         [Theory]

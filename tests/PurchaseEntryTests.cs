@@ -288,6 +288,18 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             }
         }
 
+        [Fact]
+        public void Total_IsRoundedByTheRoundTypeAndValueOfTheSettingsFile()
+        {
+            string supplier = Supplier(), p = Product(847.60m, "NT");
+            PURCHASEENTRY pe;
+            using (new App.Settings("ROUNDTYPE=Both", "ROUNDVALUE=50")) pe = Open();
+            PickSupplier(pe, supplier);
+            Item(pe, p, "1");
+            Assert.Equal(new[] { "0.40", "848.00" }, new[] { C<TextBox>(pe, "txtROUNDOFF").Text, C<TextBox>(pe, "txtGROSSAMOUNT").Text });
+            pe.Close();
+        }
+
         static string[] Codes(ComboBox c)
         {
             return c.Items.Cast<object>().Select(i => c.GetItemText(i)).ToArray();

@@ -227,7 +227,8 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             string party = Party();
             string a = Product("GST18", 100), b = Product("NT", 5);
             App.Exec("update PCSNP_FIRM set Phone_No='020-5550100' where Organization_Name=@f and isnull(Phone_No,'')=''", "@f", App.SubFirm);
-            SALEENTRY f = Open();
+            SALEENTRY f;
+            using (new App.Settings("BILLFORMAT=BILL")) f = Open();
             Customer(f, party);
             Item(f, a, "1");
             Item(f, b, "3");
@@ -241,6 +242,7 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             DataTable rows = doc.DataSourceTables[0];
             Assert.Equal(new[] { a, b }, rows.Rows.Cast<DataRow>().Select(r => r["TH_PARTICULAR"].ToString()).ToArray());
             Assert.Equal(party + " NAME", rows.Rows[0]["PartyName"]);
+            Assert.EndsWith("\\BILL.rpt", doc.FileName);
             Assert.Equal("ORIGINAL", doc.ParameterValues["BILLCOPY"]);
             Assert.Equal(App.Scalar("select Phone_No from PCSNP_FIRM where Organization_Name=@f", "@f", App.SubFirm), doc.ParameterValues["PHONENO"]);
             p.Close();
@@ -417,9 +419,8 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         {
             string party = Party();
             string low = Product("NT", 10.30m), high = Product("NT", 10.60m);
-            SALEENTRY f = Open();
-            App.Set(f, "valuetype", "Both");
-            App.Set(f, "roundvalue", 50.0);
+            SALEENTRY f;
+            using (new App.Settings("ROUNDTYPE=Both", "ROUNDVALUE=50")) f = Open();
             Customer(f, party);
             Item(f, low, "1");
             Assert.Equal(new[] { "-0.30", "10.00" }, new[] { Total(f, "txtROUNDOFF"), Total(f, "txtGROSSAMOUNT") });

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace SALEPURCHASEMINIAPPLICATION.CLASS
 {
@@ -7,9 +8,10 @@ namespace SALEPURCHASEMINIAPPLICATION.CLASS
     {
         public string path;
 
+        // off Windows a drive path such as C:\SPMISCELLANEOUSREPORTS\SETTING.ini is read from /SPMISCELLANEOUSREPORTS/SETTING.ini
         public IniFile(string INIPath)
         {
-            path = INIPath;
+            path = Path.DirectorySeparatorChar == '\\' ? INIPath : Regex.Replace(INIPath, "^[A-Za-z]:", "").Replace('\\', '/');
         }
 
         public string IniReadValue(string Section, string Key)
