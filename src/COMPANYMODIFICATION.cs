@@ -86,12 +86,13 @@ namespace SALEPURCHASEMINIAPPLICATION
             }
         }
 
-        //the organization's location and numbers
+        //the organization's location and numbers; the number series, found by the location, move with it
         private void btnUPDATE_Click(object sender, EventArgs e)
         {
             try
             {
-                cmd = new SqlCommand("update TELRONO_ORGANIZATION set Location=@Location,Phone_No=@Phone_No,Mobile_No=@Mobile_No where User_Level='T' and Organization_Name=@Organization_Name", con);
+                cmd = new SqlCommand("update PCSNP_TRANSACTION set Transaction_Location=@Location where Firm=@Organization_Name and Transaction_Location=(select Location from TELRONO_ORGANIZATION where User_Level='T' and Organization_Name=@Organization_Name);"
+                    + "update TELRONO_ORGANIZATION set Location=@Location,Phone_No=@Phone_No,Mobile_No=@Mobile_No where User_Level='T' and Organization_Name=@Organization_Name", con);
                 cmd.Parameters.AddWithValue("@Location", txtLOCATION.Text.Trim());
                 cmd.Parameters.AddWithValue("@Phone_No", txtPHONE.Text.Trim());
                 cmd.Parameters.AddWithValue("@Mobile_No", txtMOBILE.Text.Trim());

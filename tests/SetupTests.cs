@@ -350,6 +350,32 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             f.Close();
         }
 
+        // the series are found by the company's location: a location changed in the company modification takes them along
+        [Fact]
+        public void ReferenceSetupKeepsTheSeriesAfterTheCompanyLocationChanged()
+        {
+            string location = App.Scalar("select Location from TELRONO_ORGANIZATION where User_Level='T'");
+            Series(tag, "B- Bill", "SB-", "5").Close();
+            try
+            {
+                COMPANYMODIFICATION m = App.Open(App.Login(), new COMPANYMODIFICATION());
+                C<TextBox>(m, "txtLOCATION").Text = "PUNE";
+                App.Click(m, "btnUPDATE_Click");
+                m.Close();
+                Series(tag, "B- Bill", "SB-", "300").Close();
+                Assert.Equal(new[] { "Record Updated Successfully" }, App.Messages);
+                SALEENTRY sale = App.Open(App.Login(), new SALEENTRY());
+                C<ComboBox>(sale, "cmbFIRM").Text = tag;
+                Assert.Equal("SB-300", C<TextBox>(sale, "txtREFERENCENO").Text);
+                sale.Close();
+            }
+            finally
+            {
+                App.Exec("update TELRONO_ORGANIZATION set Location=@L where User_Level='T'", "@L", location);
+                App.Exec("update PCSNP_TRANSACTION set Transaction_Location=@L where Transaction_Location='PUNE'", "@L", location);
+            }
+        }
+
         // a manual series keeps the type code, with neither prefix nor number
         [Fact]
         public void ReferenceSetupManualSeriesKeepsTheTypeCodeOnly()
