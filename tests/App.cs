@@ -9,9 +9,20 @@ using System.Windows.Forms;
 using SALEPURCHASEMINIAPPLICATION;
 
 [assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+[assembly: SALEPURCHASEMINIAPPLICATION.Tests.DisposeWindows]
 
 namespace SALEPURCHASEMINIAPPLICATION.Tests
 {
+    // The windows a test leaves open are disposed when it ends: left open, each test's LOGIN and screens stay on the
+    // display, and under load the X client library of Mono's Windows Forms has broken down under their traffic.
+    public sealed class DisposeWindowsAttribute : Xunit.Sdk.BeforeAfterTestAttribute
+    {
+        public override void After(MethodInfo methodUnderTest)
+        {
+            foreach (Form f in Application.OpenForms.Cast<Form>().ToArray()) f.Dispose();
+        }
+    }
+
     // Joins the program's screens as LOGIN does after a login, answers its message boxes, reads and writes rows.
     public static class App
     {
