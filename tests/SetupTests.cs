@@ -226,8 +226,10 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
                 App.Click(f, "btnTEST_Click");
                 C<TextBox>(f, "txtDATABASE").Text = "SETUPCHECK";
                 C<TextBox>(f, "txtPASSWORD").Text = "secret";
+                App.Click(f, "btnTEST_Click");
                 App.Click(f, "btnSAVE_Click");
-                Assert.Equal(new[] { "Connection Successful", "Database Configured Successfully. Please restart the application." }, App.Messages);
+                // (Mono's SqlException gives its message twice)
+                Assert.Equal(new[] { "Connection Successful", "Login failed for user 'sa'.\nLogin failed for user 'sa'.", "Database Configured Successfully. Please restart the application." }, App.Messages);
                 csb.InitialCatalog = "SETUPCHECK";
                 csb.Password = "secret";
                 Assert.Equal(csb.ConnectionString, ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None).ConnectionStrings.ConnectionStrings["SPCON"].ConnectionString);
@@ -273,6 +275,22 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             App.Click(f, "btnEXECUTE_Click");
             Assert.Single(App.Messages);
             Assert.Equal("", C<Label>(f, "lblRESULT").Text);
+            f.Close();
+        }
+
+        // ALTER TABLE adds and drops columns; the row stays
+        [Fact]
+        public void CreateAlterQueryAltersATableAndKeepsItsRows()
+        {
+            CREATEALTERQUERY f = App.Open(App.Login(), new CREATEALTERQUERY());
+            foreach (string sql in new[] { "create table " + tag + " (A int, B nvarchar(10))", "insert into " + tag + " values (7,'x')",
+                "alter table " + tag + " add C nvarchar(50), D decimal(18,2)", "alter table " + tag + " drop column A", "update " + tag + " set D=2.5", "select * from " + tag })
+            {
+                C<TextBox>(f, "txtQUERY").Text = sql;
+                App.Click(f, "btnEXECUTE_Click");
+            }
+            Assert.Empty(App.Messages);
+            Assert.Equal(new object[] { "x", DBNull.Value, 2.5m }, ((DataTable)C<DataGridView>(f, "dgvRESULT").DataSource).Rows.Cast<DataRow>().Single().ItemArray);
             f.Close();
         }
 

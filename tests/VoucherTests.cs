@@ -163,18 +163,19 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.Equal(new object[] { 1, "400.00", "-400.00" }, new object[] { in1.DataSourceTables[0].Rows.Count, in1.ParameterValues["OTRCR"], in1.ParameterValues["TCRDR"] });
         }
 
+        // each balance with its paise
         [Fact]
         public void TransferBalanceCarriesEachClosingBalanceIntoTheNextSession()
         {
             string next = "VC-2027-2028";
             App.Exec("insert into PCSNP_SESSION (Session,StartDate,EndDate,SsnType,FileName,Status,Firm) values (@s,'2027-04-01','2028-03-31','AS','','False',@f)",
                 "@s", next, "@f", App.Organization);
-            string debtor = Ledger("PartyMaster", 100), creditor = Ledger("PartyMaster"), bank = Ledger("BankMaster", 1000);
+            string debtor = Ledger("PartyMaster", 100.25m), creditor = Ledger("PartyMaster"), bank = Ledger("BankMaster", 1000);
             Trip(debtor, "ARSALE", 500, 0);
             Trip(debtor, "RECEIPT", 0, 200);
             Trip(debtor, "ARSALE", 999, 0, "D");
-            Trip(creditor, "ASPURCHASE", 0, 300);
-            App.Exec("insert into PCSNP_SETTBILLMASTER (SETTBANKID,SETTDBTYPE,SETTBILLAMOUNT,SETTBILLDATE,SETTBILLSTATUS,Session,Firm) values (@b,'RECEIPT',300,'2026-05-05','ACTIVE',@s,@f)",
+            Trip(creditor, "ASPURCHASE", 0, 300.51m);
+            App.Exec("insert into PCSNP_SETTBILLMASTER (SETTBANKID,SETTDBTYPE,SETTBILLAMOUNT,SETTBILLDATE,SETTBILLSTATUS,Session,Firm) values (@b,'RECEIPT',299.25,'2026-05-05','ACTIVE',@s,@f)",
                 "@b", bank, "@s", App.Session, "@f", App.Organization);
             // an opening the next session already had is replaced, not added to
             App.Exec("insert into TELRONO_POPNBAL (OpnPCode,OpnDebit,OpnCredit,OpnActive,OpnSession,OpnFirm) values (@p,55,0,'Active',@s,@f)",
@@ -187,11 +188,11 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.Contains(App.Messages, m => m.StartsWith("BALANCES OF "));
 
             string sql = "select OpnBalType,OpnDebit,OpnCredit from TELRONO_POPNBAL where OpnPCode=@id and OpnSession='" + next + "'";
-            Assert.Equal(new object[] { "DR", 400m, 0m }, One(sql, debtor).ItemArray);
-            Assert.Equal(new object[] { "CR", 0m, 300m }, One(sql, creditor).ItemArray);
-            Assert.Equal(new object[] { "DR", 700m, 0m }, One(sql, bank).ItemArray);
-            Assert.Equal("400.00", PartyLedger(debtor, next).ParameterValues["OPNDRAMT"]);
-            Assert.Equal("700.00", BankLedger(bank, next).ParameterValues["OPNDRAMT"]);
+            Assert.Equal(new object[] { "DR", 400.25m, 0m }, One(sql, debtor).ItemArray);
+            Assert.Equal(new object[] { "CR", 0m, 300.51m }, One(sql, creditor).ItemArray);
+            Assert.Equal(new object[] { "DR", 700.75m, 0m }, One(sql, bank).ItemArray);
+            Assert.Equal("400.25", PartyLedger(debtor, next).ParameterValues["OPNDRAMT"]);
+            Assert.Equal("700.75", BankLedger(bank, next).ParameterValues["OPNDRAMT"]);
         }
 
         [Theory]

@@ -67,17 +67,18 @@ static class Engine
     public static void Start(string data, string init)
     {
         dataDir = Path.GetFullPath(data); initDir = init; Directory.CreateDirectory(dataDir);
-        GetDb("SALEPURCHASE");
+        GetDb("SALEPURCHASE", true);
     }
 
     public static string FileOf(string name) => Path.Combine(dataDir, name.ToUpperInvariant() + ".db");
 
-    public static Db GetDb(string name)
+    // a database whose file is in the data folder; only the default one is made (and filled from --init)
+    public static Db GetDb(string name, bool create = false)
     {
         lock (Lock)
         {
-            if (!dbs.TryGetValue(name, out var d)) dbs[name] = d = new Db(name, FileOf(name), initDir);
-            return d;
+            if (!dbs.TryGetValue(name, out var d) && (create || File.Exists(FileOf(name)))) dbs[name] = d = new Db(name, FileOf(name), initDir);
+            return d ?? throw new TsqlError($"Database '{name}' does not exist. Make sure that the name is entered correctly.", 911);
         }
     }
 }
@@ -288,7 +289,7 @@ sealed class Session
             case "EXEC" or "EXECUTE": ExecProc(t, sc); return;
             case "CREATE" or "ALTER":
                 i = 1; if (Is(t, 1, "OR")) i = 3;
-                if (Is(t, i, "TABLE")) { CreateTable(t, sc); return; }
+                if (Is(t, i, "TABLE")) { if (first == "ALTER") AlterTable(t, sc); else CreateTable(t, sc); return; }
                 if (Is(t, i, "SYNONYM")) { i++; var n = Name(t, ref i); i++; Db.AddSynonym(n, Name(t, ref i)); return; }
                 if (Is(t, i, "PROC") || Is(t, i, "PROCEDURE")) { i++; Db.SaveProc(Name(t, ref i), text[t[0].Pos..]); return; }
                 break;
@@ -400,15 +401,16 @@ sealed class Session
     }
 
     // ---- DDL and BACKUP ----
+    static string Q(string n) => "\"" + n.Replace("\"", "\"\"") + "\"";
+
     void CreateTable(List<Tok> t, Scope sc)
     {
         int i = 2; string name = Name(t, ref i);
         int rp = Sql.Match(t, i);
         var items = Sql.Split(t, i + 1, rp);
-        string Q(string n) => "\"" + n.Replace("\"", "\"\"") + "\"";
         string identity = null;
         foreach (var (a, b) in items) for (int j = a; j < b; j++) if (t[j].Is("IDENTITY")) identity = t[a].T;
-        var defs = new List<string>(); var fix = new List<(string Col, string Type)>();
+        var defs = new List<string>();
         var tr = Tr(sc);
         foreach (var (a, b) in items)
         {
@@ -423,36 +425,63 @@ sealed class Session
                 defs.Add((t[j].Is("PRIMARY") && identity == null ? "PRIMARY KEY (" : "UNIQUE (") + string.Join(", ", cols.Select(Q)) + ")");
                 continue;
             }
-            string col = t[a].T;
-            int te = a + 2; if (te < b && t[te].K == K.LP) te = Sql.Match(t, te) + 1;
-            string type = Sql.TypeText(t, a + 1, te).Replace("(MAX)", "(-1)");
-            if (col == identity) { defs.Add(Q(col) + " INTEGER PRIMARY KEY AUTOINCREMENT"); continue; }
-            var d = new StringBuilder(Q(col) + " " + type);
-            if (Sql.Cat(type) == 'S') d.Append(" COLLATE NOCASE"); else if (Sql.Cat(type) != 'X') fix.Add((col, type));
-            for (j = te; j < b; j++)
-            {
-                if (t[j].Is("NOT") && Is(t, j + 1, "NULL")) { d.Append(" NOT NULL"); j++; }
-                else if (t[j].Is("PRIMARY")) { d.Append(identity == null ? " PRIMARY KEY" : " UNIQUE"); j++; }
-                else if (t[j].Is("UNIQUE")) d.Append(" UNIQUE");
-                else if (t[j].Is("DEFAULT"))
-                {
-                    int e = j + 1;
-                    if (t[e].IsOp("-")) e++;
-                    if (t[e].K == K.LP) e = Sql.Match(t, e); else if (e + 1 < b && t[e + 1].K == K.LP) e = Sql.Match(t, e + 1);
-                    d.Append(" DEFAULT (").Append(tr.Translate(t.GetRange(j + 1, e - j))).Append(')'); j = e;
-                }
-                else if (t[j].K == K.LP) j = Sql.Match(t, j);
-            }
-            defs.Add(d.ToString());
+            defs.Add(ColumnDef(t, a, b, identity, tr));
         }
         Db.Run($"CREATE TABLE {Q(name)} ({string.Join(", ", defs)})");
-        if (fix.Count > 0)
-        {
-            string set = string.Join(", ", fix.Select(x => $"{Q(x.Col)} = tsql_convert('{x.Type}', {Q(x.Col)}, NULL, NULL)"));
-            foreach (var ev in new[] { "INSERT", "UPDATE" })
-                Db.Run($"CREATE TRIGGER {Q("__fix_" + ev + "_" + name)} AFTER {ev} ON {Q(name)} BEGIN UPDATE {Q(name)} SET {set} WHERE rowid = NEW.rowid; END");
-        }
+        FixTriggers(name);
         Db.RefreshCols();
+    }
+
+    // ALTER TABLE name ADD column [, column...] or DROP COLUMN c [, c...]: the rows stay
+    void AlterTable(List<Tok> t, Scope sc)
+    {
+        int i = 2; string name = Name(t, ref i); bool add = Is(t, i, "ADD");
+        if (!add && !(Is(t, i, "DROP") && Is(t, i + 1, "COLUMN"))) throw new TsqlError("Only ALTER TABLE ... ADD and ... DROP COLUMN are supported.");
+        FixTriggers(name, false);
+        try
+        {
+            foreach (var (a, b) in Sql.Split(t, add ? i + 1 : i + 2, t.Count))
+                Db.Run($"ALTER TABLE {Q(name)} " + (add ? "ADD COLUMN " + ColumnDef(t, a, b, null, Tr(sc)) : "DROP COLUMN " + Q(t[a].T)));
+        }
+        finally { FixTriggers(name); Db.RefreshCols(); }
+    }
+
+    string ColumnDef(List<Tok> t, int a, int b, string identity, Translator tr)
+    {
+        string col = t[a].T;
+        int te = a + 2; if (te < b && t[te].K == K.LP) te = Sql.Match(t, te) + 1;
+        string type = Sql.TypeText(t, a + 1, te).Replace("(MAX)", "(-1)");
+        if (col == identity) return Q(col) + " INTEGER PRIMARY KEY AUTOINCREMENT";
+        var d = new StringBuilder(Q(col) + " " + type);
+        if (Sql.Cat(type) == 'S') d.Append(" COLLATE NOCASE");
+        for (int j = te; j < b; j++)
+        {
+            if (t[j].Is("NOT") && Is(t, j + 1, "NULL")) { d.Append(" NOT NULL"); j++; }
+            else if (t[j].Is("PRIMARY")) { d.Append(identity == null ? " PRIMARY KEY" : " UNIQUE"); j++; }
+            else if (t[j].Is("UNIQUE")) d.Append(" UNIQUE");
+            else if (t[j].Is("DEFAULT"))
+            {
+                int e = j + 1;
+                if (t[e].IsOp("-")) e++;
+                if (t[e].K == K.LP) e = Sql.Match(t, e); else if (e + 1 < b && t[e + 1].K == K.LP) e = Sql.Match(t, e + 1);
+                d.Append(" DEFAULT (").Append(tr.Translate(t.GetRange(j + 1, e - j))).Append(')'); j = e;
+            }
+            else if (t[j].K == K.LP) j = Sql.Match(t, j);
+        }
+        return d.ToString();
+    }
+
+    // triggers that store the values of the typed columns (not text, binary or the identity) as T-SQL converts them
+    void FixTriggers(string name, bool make = true)
+    {
+        var fix = Db.Run("SELECT name, type FROM pragma_table_info(@n)", _ => name).Rows
+            .Where(r => Sql.Cat((string)r[1]) is not ('S' or 'X') && (string)r[1] != "INTEGER").ToList();
+        string set = string.Join(", ", fix.Select(x => $"{Q((string)x[0])} = tsql_convert('{x[1]}', {Q((string)x[0])}, NULL, NULL)"));
+        foreach (var ev in new[] { "INSERT", "UPDATE" })
+        {
+            Db.Run($"DROP TRIGGER IF EXISTS {Q("__fix_" + ev + "_" + name)}");
+            if (make && fix.Count > 0) Db.Run($"CREATE TRIGGER {Q("__fix_" + ev + "_" + name)} AFTER {ev} ON {Q(name)} BEGIN UPDATE {Q(name)} SET {set} WHERE rowid = NEW.rowid; END");
+        }
     }
 
     void Backup(List<Tok> t)

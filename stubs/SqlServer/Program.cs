@@ -1,6 +1,6 @@
 // Stand-in for Microsoft SQL Server: listens on 127.0.0.1 and speaks TDS 7.4 (PRELOGIN without encryption,
 // LOGIN7, SQL batch, RPC, attention) to System.Data.SqlClient; the T-SQL runs on SQLite (Engine.cs).
-// Usage: dotnet run --project stubs/SqlServer -- --port 14330 --data <folder> --init src/SQL
+// Usage: dotnet run --project stubs/SqlServer -- --port 14330 --data <folder> --init src/SQL [--user sa --password sa]
 using System.Net;
 using System.Net.Sockets;
 using System.Numerics;
@@ -10,11 +10,15 @@ namespace SqlServerStandIn;
 
 static class Program
 {
+    // the one login (the user and password of src/App.config unless given)
+    public static string User = "sa", Password = "sa";
+
     static int Main(string[] args)
     {
         int port = 14330; string data = "data", init = null;
         for (int i = 0; i + 1 < args.Length; i += 2)
-            switch (args[i]) { case "--port": port = int.Parse(args[i + 1]); break; case "--data": data = args[i + 1]; break; case "--init": init = args[i + 1]; break; }
+            switch (args[i]) { case "--port": port = int.Parse(args[i + 1]); break; case "--data": data = args[i + 1]; break; case "--init": init = args[i + 1]; break;
+                case "--user": User = args[i + 1]; break; case "--password": Password = args[i + 1]; break; }
         Engine.Start(data, init);
         var l = new TcpListener(IPAddress.Loopback, port); l.Start();
         Console.WriteLine($"listening on 127.0.0.1:{port}");
@@ -235,9 +239,14 @@ sealed class Conn
     {
         int req = I32(m, 8); if (req >= 512 && req <= 32767) packetSize = req;
         int cch = U16(m, 70);
-        string db = cch > 0 ? Ucs(m, U16(m, 68), cch) : "SALEPURCHASE";
+        string db = cch > 0 ? Ucs(m, U16(m, 68), cch) : "SALEPURCHASE", user = Ucs(m, U16(m, 40), U16(m, 42));
+        // each byte of the password comes with its halves swapped, then XORed with 0xA5
+        string pwd = Encoding.Unicode.GetString(m.Skip(U16(m, 44)).Take(U16(m, 46) * 2).Select(x => (byte)((x ^ 0xA5) >> 4 | (x ^ 0xA5) << 4)).ToArray());
+        if (!user.Equals(Program.User, StringComparison.OrdinalIgnoreCase) || pwd != Program.Password)
+        { w.Error(18456, $"Login failed for user '{user}'."); w.Done(0xFD, 2, 0, 0); return; }
         try { session = new Session(Engine.GetDb(db)); }
-        catch (Exception e) { w.Error(4060, $"Cannot open database \"{db}\" requested by the login. {e.Message}"); w.Done(0xFD, 2, 0, 0); return; }
+        catch (Exception)
+        { w.Error(4060, $"Cannot open database \"{db}\" requested by the login. The login failed."); w.Error(18456, $"Login failed for user '{user}'."); w.Done(0xFD, 2, 0, 0); return; }
         w.Env(1, TW.BV(db), TW.BV("master"));
         w.Env(7, new byte[] { 5, 0x09, 0x04, 0xD0, 0x00, 0x34 }, new byte[] { 0 });
         w.Env(2, TW.BV("us_english"), TW.BV(""));

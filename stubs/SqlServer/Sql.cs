@@ -133,7 +133,7 @@ static class Sql
             if (k.Is("END") && cas > 0) { cas--; continue; }
             if (cas > 0) continue;
             if (k.Is("VALUES")) selOwned = false;
-            if (!StmtKw.Contains(k.T) || t[j - 1].K == K.Dot) continue;
+            if (!StmtKw.Contains(k.T) || t[j - 1].K == K.Dot || main == "ALTER" && k.Is("DROP")) continue;
             var p = t[j - 1];
             if (k.Is("SELECT") && (p.Is("UNION") || p.Is("ALL") || p.Is("EXCEPT") || p.Is("INTERSECT"))) continue;
             if (main == "WITH" && (k.Is("SELECT") || k.Is("INSERT") || k.Is("UPDATE") || k.Is("DELETE")))
@@ -476,7 +476,8 @@ sealed class Translator
             return best != null && Sql.Cat(best) == 'D' ? "DECIMAL(18,2)" : best;
         }
         var f = t[a];
-        if (f.K == K.LP && Sql.Match(t, a) == b - 1) return t[a + 1].Is("SELECT") ? null : Type(a + 1, b - 1);
+        if (f.K == K.LP && Sql.Match(t, a) == b - 1) // a scalar subquery has the type of its select item
+            return t[a + 1].Is("SELECT") ? (SelectItems(t, a + 1, b - 1) is [var (x, y)] ? ItemType(t, x, y) : null) : Type(a + 1, b - 1);
         if (f.IsOp("-")) return Type(a + 1, b);
         if (f.Is("CASE"))
         {
