@@ -129,16 +129,21 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
         }
 
         // the program's settings file C:\SPMISCELLANEOUSREPORTS\SETTING.ini, here without the drive, holding these [SP]
-        // keys until Dispose; the screens read it when they load
+        // keys until Dispose puts back what was there; the screens read it when they load
         public sealed class Settings : IDisposable
         {
             const string file = "/SPMISCELLANEOUSREPORTS/SETTING.ini";
+            readonly string before;
             public Settings(params string[] keys)
             {
                 Directory.CreateDirectory(Path.GetDirectoryName(file));
+                before = File.Exists(file) ? File.ReadAllText(file) : null;
                 File.WriteAllLines(file, new[] { "[SP]" }.Concat(keys));
             }
-            public void Dispose() { File.Delete(file); }
+            public void Dispose()
+            {
+                if (before == null) File.Delete(file); else File.WriteAllText(file, before);
+            }
         }
 
         public static SqlConnection Connection()
