@@ -474,9 +474,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                         // nothing is deleted.
                         if (checkdirectoryexist() == true)
                         {
-                            // The backup runs before any delete. An exception other than
-                            // SqlException from it reaches this method's handler, and the deletes
-                            // below do not run.
+                            // The backup runs before any delete. An exception from it reaches
+                            // this method's handler, and the deletes below do not run.
                             BACKUPDB();
                             // Each delete is its own statement. A failure part way leaves the
                             // earlier tables already cleared for this session.
@@ -565,6 +564,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             catch (SqlException sqle)
             {
                 MessageBox.Show(sqle.Message);
+                throw;
             }
         }
 
