@@ -140,7 +140,7 @@ namespace SALEPURCHASEMINIAPPLICATION {
         private void txtSUPPLIERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
 
             if (e.KeyData == (Keys.Shift | Keys.Back | Keys.LButton)) {
-                txtSUPPLIERID.Visible = false;
+                dgvSupplierList.Visible = false;
             }
         }
 
@@ -293,8 +293,13 @@ namespace SALEPURCHASEMINIAPPLICATION {
             
             // The month box must hold a full month name in the current culture, for example
             // "March", which becomes "3" with no leading zero. Any other text, including an empty
-            // box, makes ParseExact throw a FormatException.
-            this.month = System.DateTime.ParseExact(this.cmbMonth.Text.Trim(), "MMMM", System.Globalization.CultureInfo.CurrentCulture).Month.ToString();
+            // box, shows a message and nothing is exported.
+            DateTime parsedMonth;
+            if (!System.DateTime.TryParseExact(this.cmbMonth.Text.Trim(), "MMMM", System.Globalization.CultureInfo.CurrentCulture, DateTimeStyles.None, out parsedMonth)) {
+                MessageBox.Show("PLEASE SELECT A VALID MONTH", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
+            this.month = parsedMonth.Month.ToString();
             SALEPURCHASEMINIAPPLICATION.REPORT.GSTPURCHASEFORM openform = new SALEPURCHASEMINIAPPLICATION.REPORT.GSTPURCHASEFORM();
             // The report form gets the controls themselves rather than their values, along with
             // the numeric month text.
