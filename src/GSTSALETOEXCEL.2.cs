@@ -110,7 +110,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 // Convert.ToDateTime parses with the current culture. Text it
                                 // cannot parse throws, and the catch below ends the export with a
                                 // message.
-                                oXL.Cells[i + 8, j + 1] = Convert.ToDateTime(dgvSALEREPORT.Rows[i].Cells[j].FormattedValue.ToString()).ToString("dd/MM/yyyy");
+                                oXL.Cells[i + 8, j + 1].NumberFormat = "dd/mm/yyyy";
+                                oXL.Cells[i + 8, j + 1] = Convert.ToDateTime(dgvSALEREPORT.Rows[i].Cells[j].FormattedValue.ToString());
                             }
                             else if (j == 5 || j == 6 || j == 7 || j == 8 || j == 9 )
                             {

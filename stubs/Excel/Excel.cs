@@ -84,8 +84,9 @@ namespace Microsoft.Office.Interop.Excel
 
     public class Worksheet
     {
-        // Cell values by (row, column), 1-based, and the merged areas.
+        // Cell values and number formats by (row, column), 1-based, and the merged areas.
         public readonly Dictionary<Tuple<int, int>, object> Values = new Dictionary<Tuple<int, int>, object>();
+        internal readonly Dictionary<Tuple<int, int>, string> Formats = new Dictionary<Tuple<int, int>, string>();
         internal readonly List<Range> Merged = new List<Range>();
 
         public Range Cells => new Range(this, 1, 1, 1048576, 16384);
@@ -119,9 +120,11 @@ namespace Microsoft.Office.Interop.Excel
                 var cells = new List<string>();
                 for (int c = 1; c <= cols; c++)
                 {
-                    object v;
+                    object v = null; string f;
                     bool hidden = Merged.Any(m => r >= m.Row && r <= m.LastRow && c >= m.Column && c <= m.LastColumn && (r != m.Row || c != m.Column));
                     string s = !hidden && Values.TryGetValue(Tuple.Create(r, c), out v) ? Convert.ToString(v, CultureInfo.InvariantCulture) : "";
+                    // a date shows in its cell's format, where "m" between day and year is the month
+                    if (!hidden && v is DateTime && Formats.TryGetValue(Tuple.Create(r, c), out f)) s = ((DateTime)v).ToString(f.Replace('m', 'M'), CultureInfo.InvariantCulture);
                     if (s.IndexOfAny(new[] { ',', '"', '\n', '\r' }) >= 0) s = "\"" + s.Replace("\"", "\"\"") + "\"";
                     cells.Add(s);
                 }
@@ -146,7 +149,21 @@ namespace Microsoft.Office.Interop.Excel
 
         public Font Font { get; } = new Font();
         public object HorizontalAlignment { get; set; }
-        public object NumberFormat { get; set; }
+        // Setting it formats every cell of the range.
+        public object NumberFormat
+        {
+            get
+            {
+                string f;
+                return sheet.Formats.TryGetValue(Tuple.Create(Row, Column), out f) ? f : null;
+            }
+            set
+            {
+                for (int r = Row; r <= LastRow; r++)
+                    for (int c = Column; c <= LastColumn; c++)
+                        sheet.Formats[Tuple.Create(r, c)] = Convert.ToString(value, CultureInfo.InvariantCulture);
+            }
+        }
         public Range Cells => this;
 
         // Cells[row, column], counted from this range's first cell; setting it writes the value.
