@@ -140,13 +140,13 @@ namespace SALEPURCHASEMINIAPPLICATION
             THEN
                 CONVERT(
                     INT,
-                    LEFT(
+                    REVERSE(LEFT(
                         REVERSE(H.TH_No),
                         PATINDEX(
                             '%[^0-9]%',
                             REVERSE(H.TH_No) + 'X'
                         ) - 1
-                    )
+                    ))
                 )
             ELSE 0
         END AS InvoiceNumber
