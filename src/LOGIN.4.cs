@@ -387,6 +387,7 @@ namespace SALEPURCHASEMINIAPPLICATION
         
         public void LoadPendingOrders()
         {
+            bool openedHere = false;
             try
             {
                 lvPendingOrders.Items.Clear();
@@ -437,6 +438,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                     if (con.State != System.Data.ConnectionState.Open)
                     {
                         con.Open();
+                        openedHere = true;
                     }
 
                     using (SqlDataReader dr = cmd.ExecuteReader())
@@ -517,6 +519,13 @@ namespace SALEPURCHASEMINIAPPLICATION
                     "Pending Order Error",
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
+            }
+            finally
+            {
+                if (openedHere)
+                {
+                    con.Close();
+                }
             }
         }
 
