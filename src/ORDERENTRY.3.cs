@@ -343,7 +343,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // Column 0 is the remove button. After a row is removed, column 1 is renumbered from 1
             // so the serials stay continuous. For example, removing row 2 of 4 leaves the rows
             // numbered 1, 2, 3. The totals are then recomputed.
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 dgvITEM.Rows.RemoveAt(e.RowIndex);
                 count = 1;
