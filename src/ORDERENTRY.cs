@@ -20,6 +20,7 @@ namespace SALEPURCHASEMINIAPPLICATION
       try
       {
         int SNO = 0;
+        this.cessamt = 0.0;
         // -1 means no row matches the entry. The branches below use it to choose between updating
         // that row and adding a new one.
         this.prowindex = -1;
@@ -88,7 +89,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                   // 18.00.
                   this.calTaxAmt = this.total / (100.0 + this.vat + this.cessper) * 100.0;
                   this.calVAT = this.calTaxAmt * this.vat / 100.0;
-                  this.cessamt = this.total * this.cessper / 100.0;
+                  this.cessamt = this.calTaxAmt * this.cessper / 100.0;
                 }
               }
               if (this.taxon == "On Discounted Value")
@@ -269,7 +270,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                 {
                   this.calTaxAmt = this.total / (100.0 + this.vat + this.cessper) * 100.0;
                   this.calVAT = this.calTaxAmt * this.vat / 100.0;
-                  this.cessamt = this.total * this.cessper / 100.0;
+                  this.cessamt = this.calTaxAmt * this.cessper / 100.0;
                 }
               }
               if (this.taxon == "On Discounted Value")
@@ -430,7 +431,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                   {
                     this.calTaxAmt = this.total / (100.0 + this.vat + this.cessper) * 100.0;
                     this.calVAT = this.calTaxAmt * this.vat / 100.0;
-                    this.cessamt = this.total * this.cessper / 100.0;
+                    this.cessamt = this.calTaxAmt * this.cessper / 100.0;
                   }
                 }
                 if (this.taxon == "On Discounted Value")
@@ -573,7 +574,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                   {
                     this.calTaxAmt = this.total / (100.0 + this.vat + this.cessper) * 100.0;
                     this.calVAT = this.calTaxAmt * this.vat / 100.0;
-                    this.cessamt = this.total * this.cessper / 100.0;
+                    this.cessamt = this.calTaxAmt * this.cessper / 100.0;
                   }
                 }
                 if (this.taxon == "On Discounted Value")
@@ -718,7 +719,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                 {
                   this.calTaxAmt = this.total / (100.0 + this.vat + this.cessper) * 100.0;
                   this.calVAT = this.calTaxAmt * this.vat / 100.0;
-                  this.cessamt = this.total * this.cessper / 100.0;
+                  this.cessamt = this.calTaxAmt * this.cessper / 100.0;
                 }
               }
               if (this.taxon == "On Discounted Value")
@@ -865,7 +866,7 @@ namespace SALEPURCHASEMINIAPPLICATION
               {
                 this.calTaxAmt = this.total / (100.0 + this.vat + this.cessper) * 100.0;
                 this.calVAT = this.calTaxAmt * this.vat / 100.0;
-                this.cessamt = this.total * this.cessper / 100.0;
+                this.cessamt = this.calTaxAmt * this.cessper / 100.0;
               }
             }
             if (this.taxon == "On Discounted Value")
