@@ -97,6 +97,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         this.calVAT = 0.0;
                         this.calVAT1 = 0.0;
                         this.calVAT2 = 0.0;
+                        this.cessamt = 0.0;
                         // Only "Percentage" is calculated. For any other cumtype, or a taxon or
                         // stax not listed, the taxable and tax figures keep the zeros set above.
                         if (this.cumtype == "Percentage")
@@ -119,7 +120,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                     // 1000 taxable and 180 tax.
                                     this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                     this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                    this.cessamt = (this.total * this.cessper) / 100.0;
+                                    this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                 }
                             }
                             if (this.taxon == "On Discounted Value")
@@ -312,6 +313,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         this.calVAT = 0.0;
                         this.calVAT1 = 0.0;
                         this.calVAT2 = 0.0;
+                        this.cessamt = 0.0;
                         // Same tax calculation as on the update path. The results must match it so
                         // that an added row and a later update of it agree.
                         if (this.cumtype == "Percentage")
@@ -328,7 +330,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 {
                                     this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                     this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                    this.cessamt = (this.total * this.cessper) / 100.0;
+                                    this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                 }
                             }
                             if (this.taxon == "On Discounted Value")
@@ -487,6 +489,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                             this.calVAT = 0.0;
                             this.calVAT1 = 0.0;
                             this.calVAT2 = 0.0;
+                            this.cessamt = 0.0;
                             if (this.cumtype == "Percentage")
                             {
                                 if (this.taxon == "On Value")
@@ -501,7 +504,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                     {
                                         this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                         this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                        this.cessamt = (this.total * this.cessper) / 100.0;
+                                        this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                     }
                                 }
                                 if (this.taxon == "On Discounted Value")
@@ -638,6 +641,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                             this.calVAT = 0.0;
                             this.calVAT1 = 0.0;
                             this.calVAT2 = 0.0;
+                            this.cessamt = 0.0;
                             if (this.cumtype == "Percentage")
                             {
                                 if (this.taxon == "On Value")
@@ -652,7 +656,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                     {
                                         this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                         this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                        this.cessamt = (this.total * this.cessper) / 100.0;
+                                        this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                     }
                                 }
                                 if (this.taxon == "On Discounted Value")
@@ -797,6 +801,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         this.calVAT = 0.0;
                         this.calVAT1 = 0.0;
                         this.calVAT2 = 0.0;
+                        this.cessamt = 0.0;
                         if (this.cumtype == "Percentage")
                         {
                             if (this.taxon == "On Value")
@@ -811,7 +816,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 {
                                     this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                     this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                    this.cessamt = (this.total * this.cessper) / 100.0;
+                                    this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                                 }
                             }
                             if (this.taxon == "On Discounted Value")
@@ -962,6 +967,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                     this.calVAT = 0.0;
                     this.calVAT1 = 0.0;
                     this.calVAT2 = 0.0;
+                    this.cessamt = 0.0;
                     if (this.cumtype == "Percentage")
                     {
                         if (this.taxon == "On Value")
@@ -976,7 +982,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                             {
                                 this.calTaxAmt = (this.total / (100.0 + this.vat + this.cessper)) * 100.0;
                                 this.calVAT = (this.calTaxAmt * this.vat) / 100.0;
-                                this.cessamt = (this.total * this.cessper) / 100.0;
+                                this.cessamt = (this.calTaxAmt * this.cessper) / 100.0;
                             }
                         }
                         if (this.taxon == "On Discounted Value")
