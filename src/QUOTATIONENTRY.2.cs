@@ -95,6 +95,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         // taxable, non-taxable and tax at zero.
                         total = Convert.ToDouble(txtAMOUNT.Text.Trim());
                         gettt = 0;
+                        cessamt = 0;
                         calTaxAmt = 0;
                         nontax = 0;
                         calVAT = 0;
@@ -124,7 +125,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                     // gives 1190 / 119 * 100 = 1000 taxable and 180 tax.
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
 
@@ -341,6 +342,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         calVAT = 0;
                         calVAT1 = 0;
                         calVAT2 = 0;
+                        cessamt = 0;
                         if (cumtype == "Percentage")
                         {
                             if (taxon == "On Value")
@@ -356,7 +358,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 {
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
 
@@ -545,6 +547,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 calVAT = 0;
                                 calVAT1 = 0;
                                 calVAT2 = 0;
+                                cessamt = 0;
                                 if (cumtype == "Percentage")
                                 {
                                     if (taxon == "On Value")
@@ -560,7 +563,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                         {
                                             calTaxAmt = total / (100 + vat + cessper) * 100;
                                             calVAT = calTaxAmt * vat / 100;
-                                            cessamt = total * cessper / 100;
+                                            cessamt = calTaxAmt * cessper / 100;
                                         }
                                     }
 
@@ -720,6 +723,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 calVAT = 0;
                                 calVAT1 = 0;
                                 calVAT2 = 0;
+                                cessamt = 0;
                                 if (cumtype == "Percentage")
                                 {
                                     if (taxon == "On Value")
@@ -735,7 +739,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                         {
                                             calTaxAmt = total / (100 + vat + cessper) * 100;
                                             calVAT = calTaxAmt * vat / 100;
-                                            cessamt = total * cessper / 100;
+                                            cessamt = calTaxAmt * cessper / 100;
                                         }
                                     }
 
@@ -908,6 +912,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                             calVAT = 0;
                             calVAT1 = 0;
                             calVAT2 = 0;
+                            cessamt = 0;
                             if (cumtype == "Percentage")
                             {
                                 if (taxon == "On Value")
@@ -923,7 +928,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                     {
                                         calTaxAmt = total / (100 + vat + cessper) * 100;
                                         calVAT = calTaxAmt * vat / 100;
-                                        cessamt = total * cessper / 100;
+                                        cessamt = calTaxAmt * cessper / 100;
                                     }
                                 }
 
@@ -1098,6 +1103,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         calVAT = 0;
                         calVAT1 = 0;
                         calVAT2 = 0;
+                        cessamt = 0;
                         if (cumtype == "Percentage")
                         {
                             if (taxon == "On Value")
@@ -1113,7 +1119,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 {
                                     calTaxAmt = total / (100 + vat + cessper) * 100;
                                     calVAT = calTaxAmt * vat / 100;
-                                    cessamt = total * cessper / 100;
+                                    cessamt = calTaxAmt * cessper / 100;
                                 }
                             }
 
