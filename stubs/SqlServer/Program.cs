@@ -1,5 +1,5 @@
 // Stand-in for Microsoft SQL Server: listens on 127.0.0.1 and speaks TDS 7.4 (PRELOGIN without encryption,
-// LOGIN7, SQL batch, RPC, attention) to System.Data.SqlClient; the T-SQL runs on SQLite (Engine.cs).
+// LOGIN7, SQL batch, RPC, transactions, attention) to System.Data.SqlClient; the T-SQL runs on SQLite (Engine.cs).
 // Usage: dotnet run --project stubs/SqlServer -- --port 14330 --data <folder> --init src/SQL [--user sa --password sa]
 using System.Net;
 using System.Net.Sockets;
@@ -147,6 +147,7 @@ sealed class Conn
 {
     readonly TcpClient client; readonly NetworkStream ns;
     Session session; int packetSize = 4096; byte packetId;
+    Db tranDb; // the database of this connection's open transaction
 
     public Conn(TcpClient c) { client = c; ns = c.GetStream(); }
 
@@ -163,7 +164,7 @@ sealed class Conn
         }
         catch (IOException) { }
         catch (Exception e) { Console.Error.WriteLine(e); }
-        finally { client.Close(); }
+        finally { EndTran(false); client.Close(); }
     }
 
     (byte, byte, byte[]) Read()
@@ -213,16 +214,48 @@ sealed class Conn
             case 0x01:
             case 0x03:
                 if (session == null) return;
-                if ((status & 0x18) != 0) session.Reset();
+                if ((status & 0x18) != 0) { EndTran(false); session.Reset(); }
                 lock (Engine.Lock)
                 {
                     if (type == 0x01) Batch(m, w); else Rpc(m, w);
                 }
                 break;
             case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
+            case 0x0E:
+                if (session == null) return;
+                if ((status & 0x18) != 0) { EndTran(false); session.Reset(); }
+                Tran(m, w);
+                break;
             default: w.Done(0xFD, 0, 0, 0); break;
         }
         Send(w);
+    }
+
+    // transaction manager request: begin (5), commit (7) or rollback (8) of a local transaction. From its begin to
+    // its end this connection's thread holds the engine lock, so other connections wait for it.
+    void Tran(byte[] m, TW w)
+    {
+        int req = U16(m, I32(m, 0));
+        var id = new byte[] { 8, 1, 0, 0, 0, 0, 0, 0, 0 };
+        if (req == 5 && tranDb == null)
+        {
+            Monitor.Enter(Engine.Lock);
+            tranDb = session.Db; tranDb.Run("BEGIN");
+            w.Env(8, id, new byte[] { 0 });
+        }
+        else if ((req == 7 || req == 8) && tranDb != null)
+        {
+            EndTran(req == 7);
+            w.Env(req == 7 ? 9 : 10, new byte[] { 0 }, id);
+        }
+        w.Done(0xFD, 0, 0, 0);
+    }
+
+    void EndTran(bool commit)
+    {
+        if (tranDb == null) return;
+        try { tranDb.Run(commit ? "COMMIT" : "ROLLBACK"); }
+        finally { tranDb = null; Monitor.Exit(Engine.Lock); }
     }
 
     void Prelogin(TW w)
