@@ -270,13 +270,13 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         "TELRONO_SETTBILLMASTER.SETTCHEQUEDATE,TELRONO_SETTBILLMASTER.SETTPAYMENTDATE,TELRONO_SETTBILLMASTER.SETTREMARK from "+
                         "TELRONO_SETTBILLMASTER LEFT JOIN TELRONO_PARTYMASTER ON TELRONO_SETTBILLMASTER.SETTBILLPVID=TELRONO_PARTYMASTER.PartyId "+
                         "where (TELRONO_SETTBILLMASTER.SETTBANKID=@BANKID or TELRONO_SETTBILLMASTER.SETTOBANKID=@BANKID) and "+
-                        "TELRONO_SETTBILLMASTER.SETTBILLDATE between @FRMDATE and @TODATE and TELRONO_SETTBILLMASTER.SETTBILLSTATUS<>'CANCELLED' and TELRONO_SETTBILLMASTER.SESSION=@SESSION and TELRONO_SETTBILLMASTER.FIRM=@FIRM";
+                        "TELRONO_SETTBILLMASTER.SETTBILLDATE between Convert(DateTime,@FRMDATE,103) and Convert(DateTime,@TODATE,103) and TELRONO_SETTBILLMASTER.SETTBILLSTATUS<>'CANCELLED' and TELRONO_SETTBILLMASTER.SESSION=@SESSION and TELRONO_SETTBILLMASTER.FIRM=@FIRM";
                     this.da = new SqlDataAdapter(bQuery4, this.con);
                     this.da.SelectCommand.Parameters.AddWithValue("@BANKID", this.partycode);
-                    // Unlike the totals queries, both dates are parsed here on the client with the
-                    // current culture and sent as DateTime values. BETWEEN includes both ends.
-                    this.da.SelectCommand.Parameters.AddWithValue("@FRMDATE", Convert.ToDateTime(this.frmdt));
-                    this.da.SelectCommand.Parameters.AddWithValue("@TODATE", Convert.ToDateTime(this.todt));
+                    // Like the totals queries, both dates are sent as text and read as dd/mm/yyyy
+                    // on the server. BETWEEN includes both ends.
+                    this.da.SelectCommand.Parameters.AddWithValue("@FRMDATE", this.frmdt);
+                    this.da.SelectCommand.Parameters.AddWithValue("@TODATE", this.todt);
                     this.da.SelectCommand.Parameters.AddWithValue("@SESSION", this.session);
                     this.da.SelectCommand.Parameters.AddWithValue("@FIRM",this.firm);
                     this.dt = new DataTable();
