@@ -155,6 +155,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     rd.SetParameterValue("FGSTINNO", gstinno);
                     rd.SetParameterValue("SNO",sno);
                     crystalReportViewer1.ReportSource = rd;
+                    this.FormClosed += (s, args) => { rd.Close(); rd.Dispose(); };
                 }
             }
             catch (SqlException ex)
