@@ -162,6 +162,16 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
             {
                 components.Dispose();
             }
+            if (disposing && crystalReportViewer1 != null)
+            {
+                CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = crystalReportViewer1.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
+                crystalReportViewer1.ReportSource = null;
+                if (rpt != null)
+                {
+                    rpt.Close();
+                    rpt.Dispose();
+                }
+            }
             base.Dispose(disposing);
         }
         private void InitializeComponent()
