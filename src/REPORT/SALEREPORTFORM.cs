@@ -26,6 +26,16 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
             // closes it as needed.
             con = new SqlConnection(dlac.SqlCon.ConnectionString);
             InitializeComponent();
+            this.FormClosed += (s, e) =>
+            {
+                ReportDocument shownRpt = crystalReportViewer1.ReportSource as ReportDocument;
+                crystalReportViewer1.ReportSource = null;
+                if (shownRpt != null)
+                {
+                    shownRpt.Close();
+                    shownRpt.Dispose();
+                }
+            };
         }
         #endregion
         #region DATA METHOD
