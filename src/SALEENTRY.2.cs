@@ -27,6 +27,9 @@ namespace SALEPURCHASEMINIAPPLICATION
                 // prowindex is a field that outlives this call. Resetting it stops a previous
                 // item's row from being overwritten when nothing matches this time.
                 prowindex = -1;
+                // cessamt is also a shared field. Clearing it keeps a previous item's cess off a
+                // line whose tax settings match no branch below.
+                cessamt = 0.00;
                 // A line matches only on all four keys: particular (cell 2), MRP (cell 4), rate
                 // (cell 5) and item type (cell 21). The loop has no break, so if the grid holds
                 // duplicates the last matching row wins.
