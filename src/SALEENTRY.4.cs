@@ -239,6 +239,7 @@ private void btnSAVE_Click(object sender, EventArgs e)
                         txtIGST.Text = "";
                         txtROUNDOFF.Text = "";
                         txtGROSSAMOUNT.Text = "";
+                        settamount = 0;
                         txtCUSTOMERID.Text = "";
                         txtREMARK.Text = "";
                         txtREFERENCENO.Text = ""; 
