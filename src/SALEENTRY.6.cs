@@ -511,6 +511,10 @@ namespace SALEPURCHASEMINIAPPLICATION
                     gstinno = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["TIN_No"].ToString();
                     cstno = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["CST_No"].ToString();
                 }
+                else
+                {
+                    phno = mobno = emailid = gstinno = cstno = "";
+                }
                 // Every bill query filters on the same five values: reference number, type "SALE",
                 // session, sub-firm and firm. Changing one filter means changing it in all of
                 // them.
