@@ -88,6 +88,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                 {
                     // When this table is empty, the design-time item list of cmbTType stays in
                     // use.
+                    cmbTType.Sorted = false;
                     cmbTType.DataSource = ds.Tables["PCSNP_PRETRANSACTIONTYPE"];
                     cmbTType.DisplayMember = "PreTransaction_Type";
                     cmbTType.SelectedIndex = -1;
@@ -260,6 +261,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             try
             {
                 string target = cmbTType.Text.Trim();
+                ttype = target.IndexOf(" ") >= 0 ? target.Substring(0, target.IndexOf(" ")) : target;
                 if ((cmbCodeType.Text.Equals("1- By Reference no.")) && (!(string.IsNullOrEmpty(target))))
                 {
                     // The type code is the text before the first space. For example, "BE- BANK
@@ -276,8 +278,6 @@ namespace SALEPURCHASEMINIAPPLICATION
                 // code box was already checked above, before it is cleared here.
                 if (cmbCodeType.Text.Equals("2- Manually"))
                 {
-                    // The type code is kept for a manual series too, not left from an earlier type.
-                    ttype = target.Substring(0, target.IndexOf(" "));
                     txtCodePrefix.Text = "";
                     txtCode.Text = "";
                     no = 2;
