@@ -126,12 +126,11 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 {
                                     // Inclusive, on value: total already holds tax and cess, so
                                     // the taxable value is backed out as total × 100 / (100 + vat
-                                    // + cess). Example: 1190 at 18% with 1% cess gives 1000 and
-                                    // tax 180. Cess in this branch is taken on total itself, not
-                                    // on the backed-out value.
+                                    // + cess). Example: 1190 at 18% with 1% cess gives 1000, tax
+                                    // 180 and cess 10.
                                     calTaxAmt = ((total) / (100 + vat + cessper) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    cessamt = (total * cessper / 100);
+                                    cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -344,7 +343,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 {
                                     calTaxAmt = ((total) / (100 + vat + cessper) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    cessamt = (total * cessper / 100);
+                                    cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                             if (taxon == "On Discounted Value")
@@ -534,7 +533,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                         {
                                             calTaxAmt = ((total) / (100 + vat + cessper) * 100);
                                             calVAT = (calTaxAmt * vat / 100);
-                                            cessamt = (total * cessper / 100);
+                                            cessamt = (calTaxAmt * cessper / 100);
                                         }
                                     }
                                     if (taxon == "On Discounted Value")
@@ -698,7 +697,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                         {
                                             calTaxAmt = ((total) / (100 + vat + cessper) * 100);
                                             calVAT = (calTaxAmt * vat / 100);
-                                            cessamt = (total * cessper / 100);
+                                            cessamt = (calTaxAmt * cessper / 100);
                                         }
                                     }
                                     if (taxon == "On Discounted Value")
@@ -867,7 +866,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                     {
                                         calTaxAmt = ((total) / (100 + vat + cessper) * 100);
                                         calVAT = (calTaxAmt * vat / 100);
-                                        cessamt = (total * cessper / 100);
+                                        cessamt = (calTaxAmt * cessper / 100);
                                     }
                                 }
                                 if (taxon == "On Discounted Value")
@@ -1041,7 +1040,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 {
                                     calTaxAmt = ((total) / (100 + vat + cessper) * 100);
                                     calVAT = (calTaxAmt * vat / 100);
-                                    cessamt = (total * cessper / 100);
+                                    cessamt = (calTaxAmt * cessper / 100);
                                 }
                             }
                             if (taxon == "On Discounted Value")
