@@ -337,7 +337,7 @@ namespace SALEPURCHASEMINIAPPLICATION
 
         private void dgvITEM_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
-            if (e.ColumnIndex == 0)
+            if (e.ColumnIndex == 0 && e.RowIndex >= 0)
             {
                 // Column 0 is the remove button. After a row is removed, the serial numbers in
                 // column 1 are rewritten from 1 so they stay gapless. For example, rows 1,2,3 with
