@@ -161,8 +161,6 @@ namespace SALEPURCHASEMINIAPPLICATION
                 da.SelectCommand.Parameters.AddWithValue("@Organization_Name", cmbFIRM.Text.Trim());
                 ds = new DataSet();
                 da.Fill(ds, "PCSNP_ORGANIZATION");
-                // If the firm is not found, the contact fields keep the values from an earlier
-                // run.
                 if (ds.Tables["PCSNP_ORGANIZATION"].Rows.Count > 0)
                 {
                     phno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Phone_No"].ToString();
@@ -170,6 +168,10 @@ namespace SALEPURCHASEMINIAPPLICATION
                     emailid = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Email_Id"].ToString();
                     gstinno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["TIN_No"].ToString();
                     cstno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["CST_No"].ToString();
+                }
+                else
+                {
+                    phno = mobno = emailid = gstinno = cstno = "";
                 }
                 // The old rows are dropped first, so a query that returns nothing leaves the grid
                 // empty rather than stale.

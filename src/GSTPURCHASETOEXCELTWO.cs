@@ -143,12 +143,12 @@ namespace SALEPURCHASEMINIAPPLICATION
                 string sql = "select Phone_No,Mobile_No,Email_Id,TIN_No,CST_No from PCSNP_FIRM where Organization_Name=@Organization_Name";
                 da = new SqlDataAdapter(sql, con); da.SelectCommand.Parameters.AddWithValue("@Organization_Name", cmbFIRM.Text.Trim());
                 ds = new DataSet(); da.Fill(ds, "PCSNP_ORGANIZATION");
-                // If no firm matches, the contact fields keep their values from the previous run.
                 if (ds.Tables["PCSNP_ORGANIZATION"].Rows.Count > 0)
                 {
                     phno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Phone_No"].ToString(); mobno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Mobile_No"].ToString(); emailid = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Email_Id"].ToString();
                     gstinno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["TIN_No"].ToString(); cstno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["CST_No"].ToString();
                 }
+                else { phno = mobno = emailid = gstinno = cstno = ""; }
 
                 // The old results are cleared first. An empty result or an exception then leaves
                 // an empty grid, and the loop below adds nothing.

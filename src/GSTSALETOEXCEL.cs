@@ -156,8 +156,6 @@ namespace SALEPURCHASEMINIAPPLICATION
                 da.SelectCommand.Parameters.AddWithValue("@Organization_Name", cmbFIRM.Text.Trim());
                 ds = new DataSet();
                 da.Fill(ds, "PCSNP_ORGANIZATION");
-                // When no firm row matches, the contact fields keep whatever values the previous
-                // run left in them.
                 if (ds.Tables["PCSNP_ORGANIZATION"].Rows.Count > 0)
                 {
                     phno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Phone_No"].ToString();
@@ -165,6 +163,10 @@ namespace SALEPURCHASEMINIAPPLICATION
                     emailid = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["Email_Id"].ToString();
                     gstinno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["TIN_No"].ToString();
                     cstno = ds.Tables["PCSNP_ORGANIZATION"].Rows[0]["CST_No"].ToString();
+                }
+                else
+                {
+                    phno = mobno = emailid = gstinno = cstno = "";
                 }
 
                 // The grid is cleared first because it is rebound only when rows come back. An

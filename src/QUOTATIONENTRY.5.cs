@@ -61,6 +61,10 @@ namespace SALEPURCHASEMINIAPPLICATION
                     gstinno = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["TIN_No"].ToString();
                     cstno = ds.Tables["TELRONO_ORGANIZATION"].Rows[0]["CST_No"].ToString();
                 }
+                else
+                {
+                    phno = mobno = emailid = gstinno = cstno = "";
+                }
 
                 // The inner joins drop any line whose bill-to party or subfirm has no matching
                 // row. The order by TH_ID keeps the lines in the order they were saved.
