@@ -109,7 +109,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                             {
                                 // Convert.ToDateTime parses with the current culture. An empty or
                                 // unparsable value throws, which stops the export at that cell.
-                                app.Cells[i + 8, j + 1] = Convert.ToDateTime(dgvPURCHASEREPORT.Rows[i].Cells[j].FormattedValue.ToString()).ToString("dd/MM/yyyy");
+                                app.Cells[i + 8, j + 1].NumberFormat = "dd/mm/yyyy";
+                                app.Cells[i + 8, j + 1] = Convert.ToDateTime(dgvPURCHASEREPORT.Rows[i].Cells[j].FormattedValue.ToString());
                             }
                             else if (j == 5 || j == 6 || j == 7 || j == 8 || j == 9)
                             {

@@ -132,7 +132,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 // The value is parsed with the current culture. If it cannot be
                                 // parsed, a FormatException goes to the catch, and the rows
                                 // written so far stay in a hidden workbook.
-                                xlWorkSheet.Cells[i + 8, j + 1] = Convert.ToDateTime(dgvPURCHASEREPORT.Rows[i].Cells[j].FormattedValue.ToString()).ToString("dd-MM-yyyy");
+                                xlWorkSheet.Cells[i + 8, j + 1] = Convert.ToDateTime(dgvPURCHASEREPORT.Rows[i].Cells[j].FormattedValue.ToString());
                             }
 
                             else if (j == 5 || j == 6 || j == 7 || j == 8 || j == 9 || j == 10 || j == 11 || j == 12 || j == 13 || j == 14 || j == 15)
