@@ -259,7 +259,12 @@ private void btnSAVE_Click(object sender, EventArgs e)
                     if (rbtnMODIFY.Checked == true)
                     {
                         //MANAGE QUANTITY
-                        cmd = new SqlCommand("SP_MANAGEBBMQOH", con);
+                        // The stock, the delete and the lines below run in one transaction, so if
+                        // one of them throws, closing the connection rolls back and the old sale
+                        // stays.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd = new SqlCommand("SP_MANAGEBBMQOH", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@Bill_No", txtREFERENCENO.Text.Trim());
@@ -267,21 +272,17 @@ private void btnSAVE_Click(object sender, EventArgs e)
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         //DELETE OLD DATA
                         string code = "delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(code, con);
+                        cmd = new SqlCommand(code, con, tran);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Type", "SALE");
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // Rows are re-created rather than updated, so TH_AddDate on every line
                         // becomes the date of this modify.
@@ -294,7 +295,7 @@ private void btnSAVE_Click(object sender, EventArgs e)
                                            "values(@TH_Prefix,@TH_No,@TH_Date,@TH_ENTRYDATE,@TH_AddDate,@TH_InwardInvoiceNo,@TH_BillToId,@TH_BillToName,@TH_FPartyId,@TH_FPartyName,@TH_VaraiPavti,@TH_VehicleNo,@TH_VehicleProviderName," +
                                            "@TH_PType,@TH_SNO,@TH_PARTICULAR,@TH_HSNSAC,@TH_SHORTNAME,@TH_MRP,@TH_RATE,@TH_QUANTITY,@TH_DISCPER,@TH_DISCAMT,@TH_AMOUNT,@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT," +
                                            "@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_UOM,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_Remark,@Session,@SubFirm,@Firm)";
-                            cmd = new SqlCommand(query, con);
+                            cmd = new SqlCommand(query, con, tran);
                             // seriesprefix is not re-read in this path. The re-created rows take
                             // whatever prefix the form currently holds.
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
@@ -343,21 +344,19 @@ private void btnSAVE_Click(object sender, EventArgs e)
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             //MANAGE QUANTITY
-                            cmd = new SqlCommand("SP_MANAGEQOH", con);
+                            cmd = new SqlCommand("SP_MANAGEQOH", con, tran);
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[i].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[i].Cells[6].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[i].Cells[21].FormattedValue.ToString());
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
                         if (chkISLEDGER.Checked == true)
                         {
                             #region I
