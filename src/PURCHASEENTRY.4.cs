@@ -238,7 +238,12 @@ namespace SALEPURCHASEMINIAPPLICATION
                         // Runs while the old PURCHASE rows for this reference are still in the
                         // table, because the delete below comes after it. Keep this call ahead of
                         // the delete so anything the procedure reads from those rows still exists.
-                        cmd = new SqlCommand("SP_MANAGEPRBMQOH", con);
+                        // The stock, the delete and the lines below run in one transaction, so if
+                        // one of them throws, closing the connection rolls back and the old
+                        // purchase stays.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd = new SqlCommand("SP_MANAGEPRBMQOH", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         // The procedure receives the reference, the machine name and the same
@@ -252,29 +257,25 @@ namespace SALEPURCHASEMINIAPPLICATION
                         // firm's rows.
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // Removes only TH_Type "PURCHASE" rows. The ASPURCHASE ledger row for the
                         // same reference survives and is updated, inserted or marked further down.
                         // The item rows are then rebuilt from the grid, so a row removed from the
                         // grid is gone after the save.
                         string w = "delete from PCSNP_TRIPHISTORY where TH_No=@TH_No and TH_Type=@TH_Type and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(w, con);
+                        cmd = new SqlCommand(w, con, tran);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@TH_Type", "PURCHASE");
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
                         for (int i = 0; i < dgvITEM.Rows.Count; i++)
                         {
                             string vQ = "insert into PCSNP_TRIPHISTORY(TH_Prefix,TH_No,TH_Date,TH_ENTRYDATE,TH_AddDate,TH_InwardInvoiceNo,TH_BillToId,TH_BillToName,TH_PType,TH_SNO,TH_PARTICULAR,TH_HSNSAC,TH_SHORTNAME,TH_MRP,TH_RATE,TH_QUANTITY,TH_DISCPER,TH_DISCAMT,TH_AMOUNT,TH_TAXCODE,TH_TAXPER,TH_TAXAMT,TH_NONTAXAMT,TH_TAX,TH_SGSTPER,TH_SGSTAMT,TH_CGSTPER,TH_CGSTAMT,TH_CESSPER,TH_CESSAMT,TH_TripType,TH_UOM,TH_ROUNDOFF,TH_THStatus,TH_Uid,TH_ISLEDGER,TH_Type,TH_Remark,Session,SubFirm,Firm)values" +
                                 "(@TH_Prefix,@TH_No,@TH_Date,@TH_ENTRYDATE,@TH_AddDate,@TH_InwardInvoiceNo,@TH_BillToId,@TH_BillToName,@TH_PType,@TH_SNO,@TH_PARTICULAR,@TH_HSNSAC,@TH_SHORTNAME,@TH_MRP,@TH_RATE,@TH_QUANTITY,@TH_DISCPER,@TH_DISCAMT,@TH_AMOUNT,@TH_TAXCODE,@TH_TAXPER,@TH_TAXAMT,@TH_NONTAXAMT,@TH_TAX,@TH_SGSTPER,@TH_SGSTAMT,@TH_CGSTPER,@TH_CGSTAMT,@TH_CESSPER,@TH_CESSAMT,@TH_TripType,@TH_UOM,@TH_ROUNDOFF,@TH_THStatus,@TH_Uid,@TH_ISLEDGER,@TH_Type,@TH_Remark,@Session,@SubFirm,@Firm)";
-                            cmd = new SqlCommand(vQ, con);
+                            cmd = new SqlCommand(vQ, con, tran);
                             // Same column mapping as in new mode. The replacement rows get a fresh
                             // TH_AddDate and TH_Uid, not the ones first saved.
                             cmd.Parameters.AddWithValue("@TH_Prefix", seriesprefix);
@@ -318,22 +319,20 @@ namespace SALEPURCHASEMINIAPPLICATION
                             cmd.Parameters.AddWithValue("@Session", session);
                             cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim()); 
                             cmd.Parameters.AddWithValue("@Firm", organization);
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
 
                             // Stock is updated again for every row written. Whether the old
                             // quantities were taken back is left to SP_MANAGEPRBMQOH above.
-                            cmd = new SqlCommand("SP_MANAGEPRQOH", con);
+                            cmd = new SqlCommand("SP_MANAGEPRQOH", con, tran);
                             cmd.CommandType = CommandType.StoredProcedure;
                             cmd.Parameters.AddWithValue("@Action", "1");
                             cmd.Parameters.AddWithValue("@PARTICULARNAME", dgvITEM.Rows[i].Cells[2].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@imqoh", dgvITEM.Rows[i].Cells[6].FormattedValue.ToString());
                             cmd.Parameters.AddWithValue("@PARTICULARTYPE", dgvITEM.Rows[i].Cells[21].FormattedValue.ToString());
-                            con.Open();
                             cmd.ExecuteNonQuery();
-                            con.Close();
                         }
+                        tran.Commit();
+                        con.Close();
                         if (chkISLEDGER.Checked == true)
                         {
                             con.Open();
