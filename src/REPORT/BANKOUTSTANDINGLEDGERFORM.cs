@@ -307,6 +307,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     rptH.SetParameterValue("OTRCR", this.otcramt);
                     rptH.SetParameterValue("TCRDR", this.tcrdr);
                     this.crystalReportViewer1.ReportSource = rptH;
+                    this.FormClosed += (s, args) => { rptH.Close(); rptH.Dispose(); };
                     // The date branch ends here, so the whole-session figures below are never
                     // computed for it.
                     return;
@@ -425,6 +426,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     rptH.SetParameterValue("OTRCR", this.otcramt);
                     rptH.SetParameterValue("TCRDR", this.tcrdr);
                     this.crystalReportViewer1.ReportSource = rptH;
+                    this.FormClosed += (s, args) => { rptH.Close(); rptH.Dispose(); };
                 }
             }
             catch (SqlException exSql)

@@ -240,6 +240,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     rptDoc.SetParameterValue("SNO", this.sno);
 
                     crystalReportViewer1.ReportSource = rptDoc;
+                    this.FormClosed += (s, args) => { rptDoc.Close(); rptDoc.Dispose(); };
                 }
             }
             catch (SqlException ee)

@@ -147,6 +147,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     rd.SetParameterValue("SUBFIRM", subfirm);
                     rd.SetParameterValue("HEADER",(this.header));
                     crystalReportViewer1.ReportSource = rd;
+                    this.FormClosed += (s, args) => { rd.Close(); rd.Dispose(); };
                 }
             }
             catch (SqlException ex)

@@ -128,6 +128,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT {
                         cryRpt.SetParameterValue("SNO", sno);
                         cryRpt.SetParameterValue("HEADER", header);
                         crystalReportViewer1.ReportSource = cryRpt;
+                        this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                     }
                     else {
                         // Without a date range, the header carries no dates.
@@ -178,6 +179,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT {
                         cryRpt.SetParameterValue("SNO", sno);
                         cryRpt.SetParameterValue("HEADER", header);
                         crystalReportViewer1.ReportSource = cryRpt;
+                        this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                     }
                 }
                 else {
@@ -241,6 +243,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT {
                         cryRpt.SetParameterValue("SNO", sno);
                         cryRpt.SetParameterValue("HEADER", header);
                         crystalReportViewer1.ReportSource = cryRpt;
+                        this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                     }
                     else {
                         header = "PENDING PAYMENT";
@@ -291,6 +294,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT {
                         cryRpt.SetParameterValue("SNO", sno);
                         cryRpt.SetParameterValue("HEADER", header);
                         crystalReportViewer1.ReportSource = cryRpt;
+                        this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                     }
                 }
             }

@@ -73,6 +73,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     csrprt.SetParameterValue("FIRM", firm);
                     csrprt.SetParameterValue("SUBFIRM", subfirm);
                     crystalReportViewer1.ReportSource = csrprt;
+                    this.FormClosed += (s, args) => { csrprt.Close(); csrprt.Dispose(); };
                 }
             }
             catch (SqlException ex)

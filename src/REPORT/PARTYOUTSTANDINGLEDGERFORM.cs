@@ -100,6 +100,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                 rptH.SetParameterValue("OPNCRAMT", opncramt.ToString("0.00"));
                 rptH.SetParameterValue("TCRDR", balance.ToString("0.00"));
                 crystalReportViewer1.ReportSource = rptH;
+                this.FormClosed += (s, args) => { rptH.Close(); rptH.Dispose(); };
             }
             catch (SqlException ex)
             {

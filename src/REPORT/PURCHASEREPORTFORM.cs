@@ -89,6 +89,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         csrprt.SetParameterValue("SUBFIRM", subfirm);
                         csrprt.SetParameterValue("SNO", sno);
                         crystalReportViewer1.ReportSource = csrprt;
+                        this.FormClosed += (s, args) => { csrprt.Close(); csrprt.Dispose(); };
                     }
                 }
                 else
@@ -126,6 +127,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         csrprt.SetParameterValue("SUBFIRM", subfirm);
                         csrprt.SetParameterValue("SNO", sno);
                         crystalReportViewer1.ReportSource = csrprt;
+                        this.FormClosed += (s, args) => { csrprt.Close(); csrprt.Dispose(); };
                     }
                 }
             }

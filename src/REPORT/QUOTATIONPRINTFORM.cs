@@ -141,6 +141,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     rptH.SetParameterValue("SNO", sno);
 
                     this.crystalReportViewer1.ReportSource = rptH;
+                    this.FormClosed += (s, args) => { rptH.Close(); rptH.Dispose(); };
                 }
 
             }

@@ -82,6 +82,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         rptH.SetParameterValue("SNO", sno);
 
                         this.crystalReportViewer1.ReportSource = rptH;
+                        this.FormClosed += (s, args) => { rptH.Close(); rptH.Dispose(); };
                     }
                 }
                 else
@@ -120,6 +121,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         rptH.SetParameterValue("SNO", sno);
 
                         this.crystalReportViewer1.ReportSource = rptH;
+                        this.FormClosed += (s, args) => { rptH.Close(); rptH.Dispose(); };
                     }
                 }
 

@@ -77,6 +77,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                     cryRpt.SetParameterValue("FIRM", firm);
                     cryRpt.SetParameterValue("SUBFIRM", subfirm);
                     crystalReportViewer1.ReportSource = cryRpt;
+                    this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                 }
             }
             catch (SqlException ex)

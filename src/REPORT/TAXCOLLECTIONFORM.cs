@@ -108,6 +108,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                             cryRpt.SetParameterValue("FIRM", firm);
                             cryRpt.SetParameterValue("SNO", sno);
                             crystalReportViewer1.ReportSource = cryRpt;
+                            this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                         }
                     }
                     else
@@ -143,6 +144,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                             cryRpt.SetParameterValue("FIRM", firm);
                             cryRpt.SetParameterValue("SNO", sno);
                             crystalReportViewer1.ReportSource = cryRpt;
+                            this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                         }
                     }
 
@@ -173,6 +175,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                             cryRpt.SetParameterValue("FIRM", firm);
                             cryRpt.SetParameterValue("SNO", sno);
                             crystalReportViewer1.ReportSource = cryRpt;
+                            this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                         }
                     }
                     else
@@ -206,6 +209,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                             cryRpt.SetParameterValue("FIRM", firm);
                             cryRpt.SetParameterValue("SNO", sno);
                             crystalReportViewer1.ReportSource = cryRpt;
+                            this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                         }
                     }
                 }
