@@ -179,8 +179,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                             cmd.Parameters.AddWithValue("@TH_IGSTAMT", txtIGST.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_ROUNDOFF", txtROUNDOFF.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_AMOUNT", txtGROSSAMOUNT.Text.Trim());
-                            // TH_DR takes settamount and TH_CR the gross amount. Modify mode sets
-                            // settamount back to 0 after its save.
+                            // TH_DR takes settamount and TH_CR the gross amount. Both saves set
+                            // settamount back to 0 afterwards.
                             cmd.Parameters.AddWithValue("@TH_DR", settamount);
                             cmd.Parameters.AddWithValue("@TH_CR", txtGROSSAMOUNT.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_TripType", "PURCHASE");
@@ -218,6 +218,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         txtIGST.Text = "";
                         txtROUNDOFF.Text = "";
                         txtGROSSAMOUNT.Text = "";
+                        settamount = 0;
                         txtINVOICENO.Text = "";
                         txtSUPPLIERID.Text = ""; txtREMARK.Text = "";
                         txtREFERENCENO.Text = "";
