@@ -156,6 +156,9 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             App.Click(f, "pbREFHELP_Click");
             Pick("TH_No", no);
 
+            // a click on the remove column's header removes nothing
+            App.Call(f, "dgvITEM_CellContentClick", null, new DataGridViewCellEventArgs(0, -1));
+            Assert.Equal(2, C<DataGridView>(f, "dgvITEM").Rows.Count);
             App.Call(f, "dgvITEM_CellContentClick", null, new DataGridViewCellEventArgs(0, 0));
             AddItem(f, Item1, "4");
             App.Answer = DialogResult.No;
@@ -340,6 +343,11 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
                 App.Click(opened, "btnDELETE_Click");
                 Assert.DoesNotContain(lv.Items.Cast<ListViewItem>(), i => i.Text == pending);
                 opened.Close();
+
+                // the list leaves the main window's connection closed, so a logout still gets through
+                App.Set(login, "uid", "OWNER");
+                App.Click(login, "btnLOGOUT_Click");
+                Assert.True(C<Panel>(login, "panel1").Visible);
             }
         }
 
