@@ -161,6 +161,14 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Line("PURCHASE", sub, 1, May5, p, "GST18", 1000, 50);
             Line("PURCHASE", sub, 2, May20, p, "IGST12", 100, 0);
             GSTPURCHASETOEXCELTWO form = Open(new GSTPURCHASETOEXCELTWO(), sub);
+            // with no month chosen it says so and opens no viewer
+            string month = App.Get<ComboBox>(form, "cmbMonth").Text;
+            App.Get<ComboBox>(form, "cmbMonth").Text = "";
+            int viewers = Application.OpenForms.OfType<GSTPURCHASEFORM>().Count();
+            App.Click(form, "btnEXPORTTOPDF_Click");
+            Assert.Equal(new[] { "PLEASE SELECT A VALID MONTH" }, App.Messages);
+            Assert.Equal(viewers, Application.OpenForms.OfType<GSTPURCHASEFORM>().Count());
+            App.Get<ComboBox>(form, "cmbMonth").Text = month;
             App.Click(form, "btnEXPORTTOPDF_Click");
 
             GSTPURCHASEFORM viewer = Application.OpenForms.OfType<GSTPURCHASEFORM>().Last();
@@ -243,6 +251,10 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             Assert.True(App.Get<DataGridView>(form, "dgvSupplierList").Visible);
             App.Call(form, "txtSUPPLIERID_KeyDown", id, new KeyEventArgs(Keys.Enter));
             Assert.Equal(new[] { p2, p2 + " NAME" }, new[] { id.Text, App.Get<TextBox>(form, "txtSUPPLIERNAME").Text });
+            // Shift+Tab out of the box hides the list, not the box
+            App.Call(form, "txtSUPPLIERID_KeyUp", id, new KeyEventArgs(Keys.B));
+            App.Call(form, "txtSUPPLIERID_PreviewKeyDown", id, new PreviewKeyDownEventArgs(Keys.Shift | Keys.Tab));
+            Assert.Equal(new[] { true, false }, new[] { id.Visible, App.Get<DataGridView>(form, "dgvSupplierList").Visible });
 
             App.Get<ComboBox>(form, "cmbFIRM").Text = sub;
             App.Get<ComboBox>(form, "cmbMonth").Text = "May";
