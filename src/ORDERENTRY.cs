@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
@@ -26,7 +25,7 @@ namespace SALEPURCHASEMINIAPPLICATION
         this.prowindex = -1;
         // Scans every row, including rows the user has not finished, so their cells must format as
         // numbers in columns 4 and 5.
-        foreach (DataGridViewRow row in (IEnumerable) this.dgvITEM.Rows)
+        foreach (DataGridViewRow row in this.dgvITEM.Rows)
         {
           // A row is the same item when its name, MRP, rate and column 21 type all match. MRP and
           // rate are compared at two decimals, so 12.5 matches 12.50. txtMRP and txtPURCOST must
@@ -199,29 +198,29 @@ namespace SALEPURCHASEMINIAPPLICATION
             }
             // Columns 1, 2 and 21 are not rewritten on update. Name and type were part of the
             // match, so they already agree, and the serial number stays as first assigned.
-            this.dgvITEM[3, this.prowindex].Value = (object) this.txtHSN.Text.Trim();
-            this.dgvITEM[4, this.prowindex].Value = (object) this.txtMRP.Text.Trim();
-            this.dgvITEM[5, this.prowindex].Value = (object) this.txtPURCOST.Text.Trim();
-            this.dgvITEM[6, this.prowindex].Value = (object) this.txtQUANTITY.Text.Trim();
-            this.dgvITEM[7, this.prowindex].Value = (object) this.discper;
-            this.dgvITEM[8, this.prowindex].Value = (object) this.caldiscount;
+            this.dgvITEM[3, this.prowindex].Value = this.txtHSN.Text.Trim();
+            this.dgvITEM[4, this.prowindex].Value = this.txtMRP.Text.Trim();
+            this.dgvITEM[5, this.prowindex].Value = this.txtPURCOST.Text.Trim();
+            this.dgvITEM[6, this.prowindex].Value = this.txtQUANTITY.Text.Trim();
+            this.dgvITEM[7, this.prowindex].Value = this.discper;
+            this.dgvITEM[8, this.prowindex].Value = this.caldiscount;
             // Both parts are rounded before adding, so this column equals columns 12 and 13
             // together exactly.
-            this.dgvITEM[9, this.prowindex].Value = (object) (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
-            this.dgvITEM[10, this.prowindex].Value = (object) this.cmbTAX.Text.Trim();
-            this.dgvITEM[11, this.prowindex].Value = (object) this.vat;
+            this.dgvITEM[9, this.prowindex].Value = (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
+            this.dgvITEM[10, this.prowindex].Value = this.cmbTAX.Text.Trim();
+            this.dgvITEM[11, this.prowindex].Value = this.vat;
             // Each amount is rounded to cents with ties to the even cent, the same rule used for
             // every stored amount here.
-            this.dgvITEM[12, this.prowindex].Value = (object) Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
-            this.dgvITEM[13, this.prowindex].Value = (object) Math.Round(this.nontax, 2, MidpointRounding.ToEven);
-            this.dgvITEM[14, this.prowindex].Value = (object) Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
-            this.dgvITEM[15, this.prowindex].Value = (object) this.vat1;
-            this.dgvITEM[16, this.prowindex].Value = (object) Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-            this.dgvITEM[17, this.prowindex].Value = (object) this.vat2;
-            this.dgvITEM[18, this.prowindex].Value = (object) Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-            this.dgvITEM[19, this.prowindex].Value = (object) this.cessper;
-            this.dgvITEM[20, this.prowindex].Value = (object) Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
-            this.dgvITEM[22, this.prowindex].Value = (object) this.particularuom;
+            this.dgvITEM[12, this.prowindex].Value = Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
+            this.dgvITEM[13, this.prowindex].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
+            this.dgvITEM[14, this.prowindex].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
+            this.dgvITEM[15, this.prowindex].Value = this.vat1;
+            this.dgvITEM[16, this.prowindex].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+            this.dgvITEM[17, this.prowindex].Value = this.vat2;
+            this.dgvITEM[18, this.prowindex].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+            this.dgvITEM[19, this.prowindex].Value = this.cessper;
+            this.dgvITEM[20, this.prowindex].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
+            this.dgvITEM[22, this.prowindex].Value = this.particularuom;
           }
           else
           {
@@ -230,7 +229,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             // turns an empty cell value into 0.
             if (this.dgvITEM.Rows.Count > 0)
             {
-              SNO = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>((IEnumerable) this.dgvITEM.Rows), (Func<DataGridViewRow, int>) (r => Convert.ToInt32(r.Cells[1].Value)));
+              SNO = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvITEM.Rows), r => Convert.ToInt32(r.Cells[1].Value));
               ++SNO;
             }
             else
@@ -355,30 +354,30 @@ namespace SALEPURCHASEMINIAPPLICATION
             this.row = this.dgvITEM.Rows.Count - 1;
             // Columns 1 to 22 are written by position, so they must keep this order in the grid's
             // column collection.
-            this.dgvITEM[1, this.row].Value = (object) SNO;
-            this.dgvITEM[2, this.row].Value = (object) this.txtPARTICULAR.Text.Trim();
-            this.dgvITEM[3, this.row].Value = (object) this.txtHSN.Text.Trim();
-            this.dgvITEM[4, this.row].Value = (object) this.txtMRP.Text.Trim();
-            this.dgvITEM[5, this.row].Value = (object) this.txtPURCOST.Text.Trim();
-            this.dgvITEM[6, this.row].Value = (object) this.txtQUANTITY.Text.Trim();
-            this.dgvITEM[7, this.row].Value = (object) this.discper;
-            this.dgvITEM[8, this.row].Value = (object) this.caldiscount;
-            this.dgvITEM[9, this.row].Value = (object) (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
-            this.dgvITEM[10, this.row].Value = (object) this.cmbTAX.Text.Trim();
-            this.dgvITEM[11, this.row].Value = (object) this.vat;
-            this.dgvITEM[12, this.row].Value = (object) Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
-            this.dgvITEM[13, this.row].Value = (object) Math.Round(this.nontax, 2, MidpointRounding.ToEven);
-            this.dgvITEM[14, this.row].Value = (object) Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
-            this.dgvITEM[15, this.row].Value = (object) this.vat1;
-            this.dgvITEM[16, this.row].Value = (object) Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-            this.dgvITEM[17, this.row].Value = (object) this.vat2;
-            this.dgvITEM[18, this.row].Value = (object) Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-            this.dgvITEM[19, this.row].Value = (object) this.cessper;
-            this.dgvITEM[20, this.row].Value = (object) Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
+            this.dgvITEM[1, this.row].Value = SNO;
+            this.dgvITEM[2, this.row].Value = this.txtPARTICULAR.Text.Trim();
+            this.dgvITEM[3, this.row].Value = this.txtHSN.Text.Trim();
+            this.dgvITEM[4, this.row].Value = this.txtMRP.Text.Trim();
+            this.dgvITEM[5, this.row].Value = this.txtPURCOST.Text.Trim();
+            this.dgvITEM[6, this.row].Value = this.txtQUANTITY.Text.Trim();
+            this.dgvITEM[7, this.row].Value = this.discper;
+            this.dgvITEM[8, this.row].Value = this.caldiscount;
+            this.dgvITEM[9, this.row].Value = (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
+            this.dgvITEM[10, this.row].Value = this.cmbTAX.Text.Trim();
+            this.dgvITEM[11, this.row].Value = this.vat;
+            this.dgvITEM[12, this.row].Value = Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
+            this.dgvITEM[13, this.row].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
+            this.dgvITEM[14, this.row].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
+            this.dgvITEM[15, this.row].Value = this.vat1;
+            this.dgvITEM[16, this.row].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+            this.dgvITEM[17, this.row].Value = this.vat2;
+            this.dgvITEM[18, this.row].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+            this.dgvITEM[19, this.row].Value = this.cessper;
+            this.dgvITEM[20, this.row].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
             // Column 21 is written only when a row is added; as part of the match key it never
             // changes on update.
-            this.dgvITEM[21, this.row].Value = (object) this.particulartype;
-            this.dgvITEM[22, this.row].Value = (object) this.particularuom;
+            this.dgvITEM[21, this.row].Value = this.particulartype;
+            this.dgvITEM[22, this.row].Value = this.particularuom;
           }
         }
         else if (this.prowindex == -1)
@@ -393,7 +392,7 @@ namespace SALEPURCHASEMINIAPPLICATION
               if (this.dgvITEM.Rows.Count > 0)
               {
                 // Same serial numbering rule as above: one past the highest in column 1.
-                SNO = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>((IEnumerable) this.dgvITEM.Rows), (Func<DataGridViewRow, int>) (r => Convert.ToInt32(r.Cells[1].Value)));
+                SNO = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvITEM.Rows), r => Convert.ToInt32(r.Cells[1].Value));
                 ++SNO;
               }
               else
@@ -516,28 +515,28 @@ namespace SALEPURCHASEMINIAPPLICATION
               // new-entry branch.
               this.dgvITEM.Rows.Add();
               this.row = this.dgvITEM.Rows.Count - 1;
-              this.dgvITEM[1, this.row].Value = (object) SNO;
-              this.dgvITEM[2, this.row].Value = (object) this.txtPARTICULAR.Text.Trim();
-              this.dgvITEM[3, this.row].Value = (object) this.txtHSN.Text.Trim();
-              this.dgvITEM[4, this.row].Value = (object) this.txtMRP.Text.Trim();
-              this.dgvITEM[5, this.row].Value = (object) this.txtPURCOST.Text.Trim();
-              this.dgvITEM[6, this.row].Value = (object) this.txtQUANTITY.Text.Trim();
-              this.dgvITEM[7, this.row].Value = (object) this.discper;
-              this.dgvITEM[8, this.row].Value = (object) this.caldiscount;
-              this.dgvITEM[9, this.row].Value = (object) (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
-              this.dgvITEM[10, this.row].Value = (object) this.cmbTAX.Text.Trim();
-              this.dgvITEM[11, this.row].Value = (object) this.vat;
-              this.dgvITEM[12, this.row].Value = (object) Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
-              this.dgvITEM[13, this.row].Value = (object) Math.Round(this.nontax, 2, MidpointRounding.ToEven);
-              this.dgvITEM[14, this.row].Value = (object) Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
-              this.dgvITEM[15, this.row].Value = (object) this.vat1;
-              this.dgvITEM[16, this.row].Value = (object) Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-              this.dgvITEM[17, this.row].Value = (object) this.vat2;
-              this.dgvITEM[18, this.row].Value = (object) Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-              this.dgvITEM[19, this.row].Value = (object) this.cessper;
-              this.dgvITEM[20, this.row].Value = (object) Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
-              this.dgvITEM[21, this.row].Value = (object) this.particulartype;
-              this.dgvITEM[22, this.row].Value = (object) this.particularuom;
+              this.dgvITEM[1, this.row].Value = SNO;
+              this.dgvITEM[2, this.row].Value = this.txtPARTICULAR.Text.Trim();
+              this.dgvITEM[3, this.row].Value = this.txtHSN.Text.Trim();
+              this.dgvITEM[4, this.row].Value = this.txtMRP.Text.Trim();
+              this.dgvITEM[5, this.row].Value = this.txtPURCOST.Text.Trim();
+              this.dgvITEM[6, this.row].Value = this.txtQUANTITY.Text.Trim();
+              this.dgvITEM[7, this.row].Value = this.discper;
+              this.dgvITEM[8, this.row].Value = this.caldiscount;
+              this.dgvITEM[9, this.row].Value = (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
+              this.dgvITEM[10, this.row].Value = this.cmbTAX.Text.Trim();
+              this.dgvITEM[11, this.row].Value = this.vat;
+              this.dgvITEM[12, this.row].Value = Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
+              this.dgvITEM[13, this.row].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
+              this.dgvITEM[14, this.row].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
+              this.dgvITEM[15, this.row].Value = this.vat1;
+              this.dgvITEM[16, this.row].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+              this.dgvITEM[17, this.row].Value = this.vat2;
+              this.dgvITEM[18, this.row].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+              this.dgvITEM[19, this.row].Value = this.cessper;
+              this.dgvITEM[20, this.row].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
+              this.dgvITEM[21, this.row].Value = this.particulartype;
+              this.dgvITEM[22, this.row].Value = this.particularuom;
             }
             else
             {
@@ -655,25 +654,25 @@ namespace SALEPURCHASEMINIAPPLICATION
                 this.nontax = this.calTaxAmt;
                 this.calTaxAmt = 0.0;
               }
-              this.dgvITEM[3, this.prowindex].Value = (object) this.txtHSN.Text.Trim();
-              this.dgvITEM[4, this.prowindex].Value = (object) this.txtMRP.Text.Trim();
-              this.dgvITEM[5, this.prowindex].Value = (object) this.txtPURCOST.Text.Trim();
-              this.dgvITEM[6, this.prowindex].Value = (object) this.txtQUANTITY.Text.Trim();
-              this.dgvITEM[7, this.prowindex].Value = (object) this.discper;
-              this.dgvITEM[8, this.prowindex].Value = (object) this.caldiscount;
-              this.dgvITEM[9, this.prowindex].Value = (object) (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
-              this.dgvITEM[10, this.prowindex].Value = (object) this.cmbTAX.Text.Trim();
-              this.dgvITEM[11, this.prowindex].Value = (object) this.vat;
-              this.dgvITEM[12, this.prowindex].Value = (object) Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
-              this.dgvITEM[13, this.prowindex].Value = (object) Math.Round(this.nontax, 2, MidpointRounding.ToEven);
-              this.dgvITEM[14, this.prowindex].Value = (object) Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
-              this.dgvITEM[15, this.prowindex].Value = (object) this.vat1;
-              this.dgvITEM[16, this.prowindex].Value = (object) Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-              this.dgvITEM[17, this.prowindex].Value = (object) this.vat2;
-              this.dgvITEM[18, this.prowindex].Value = (object) Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-              this.dgvITEM[19, this.prowindex].Value = (object) this.cessper;
-              this.dgvITEM[20, this.prowindex].Value = (object) Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
-              this.dgvITEM[22, this.prowindex].Value = (object) this.particularuom;
+              this.dgvITEM[3, this.prowindex].Value = this.txtHSN.Text.Trim();
+              this.dgvITEM[4, this.prowindex].Value = this.txtMRP.Text.Trim();
+              this.dgvITEM[5, this.prowindex].Value = this.txtPURCOST.Text.Trim();
+              this.dgvITEM[6, this.prowindex].Value = this.txtQUANTITY.Text.Trim();
+              this.dgvITEM[7, this.prowindex].Value = this.discper;
+              this.dgvITEM[8, this.prowindex].Value = this.caldiscount;
+              this.dgvITEM[9, this.prowindex].Value = (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
+              this.dgvITEM[10, this.prowindex].Value = this.cmbTAX.Text.Trim();
+              this.dgvITEM[11, this.prowindex].Value = this.vat;
+              this.dgvITEM[12, this.prowindex].Value = Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
+              this.dgvITEM[13, this.prowindex].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
+              this.dgvITEM[14, this.prowindex].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
+              this.dgvITEM[15, this.prowindex].Value = this.vat1;
+              this.dgvITEM[16, this.prowindex].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+              this.dgvITEM[17, this.prowindex].Value = this.vat2;
+              this.dgvITEM[18, this.prowindex].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+              this.dgvITEM[19, this.prowindex].Value = this.cessper;
+              this.dgvITEM[20, this.prowindex].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
+              this.dgvITEM[22, this.prowindex].Value = this.particularuom;
             }
           }
           else
@@ -681,7 +680,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             if (this.dgvITEM.Rows.Count > 0)
             {
               // The serial is read from the displayed rows, which show the bound table's rows.
-              SNO = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>((IEnumerable) this.dgvITEM.Rows), (Func<DataGridViewRow, int>) (r => Convert.ToInt32(r.Cells[1].Value)));
+              SNO = Enumerable.Max<DataGridViewRow>(Enumerable.Cast<DataGridViewRow>(this.dgvITEM.Rows), r => Convert.ToInt32(r.Cells[1].Value));
               ++SNO;
             }
             else
@@ -804,28 +803,28 @@ namespace SALEPURCHASEMINIAPPLICATION
             // null for any other source, and the next access then throws into the catch. The grid
             // shows the new row through its binding.
             DataRow row = (this.dgvITEM.DataSource as DataTable).NewRow();
-            row["TH_SNO"] = (object) SNO;
-            row["TH_PARTICULAR"] = (object) this.txtPARTICULAR.Text.Trim();
-            row["TH_HSNSAC"] = (object) this.txtHSN.Text.Trim();
-            row["TH_MRP"] = (object) this.txtMRP.Text.Trim();
-            row["TH_RATE"] = (object) this.txtPURCOST.Text.Trim();
-            row["TH_QUANTITY"] = (object) this.txtQUANTITY.Text.Trim();
-            row["TH_DISCPER"] = (object) this.discper;
-            row["TH_DISCAMT"] = (object) this.caldiscount;
-            row["TH_AMOUNT"] = (object) (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
-            row["TH_TAXCODE"] = (object) this.cmbTAX.Text.Trim();
-            row["TH_TAXPER"] = (object) this.vat;
-            row["TH_TAXAMT"] = (object) Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
-            row["TH_NONTAXAMT"] = (object) Math.Round(this.nontax, 2, MidpointRounding.ToEven);
-            row["TH_TAX"] = (object) Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
-            row["TH_SGSTPER"] = (object) this.vat1;
-            row["TH_SGSTAMT"] = (object) Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-            row["TH_CGSTPER"] = (object) this.vat2;
-            row["TH_CGSTAMT"] = (object) Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-            row["TH_CESSPER"] = (object) this.cessper;
-            row["TH_CESSAMT"] = (object) Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
-            row["TH_TripTYPE"] = (object) this.particulartype;
-            row["TH_UOM"] = (object) this.particularuom;
+            row["TH_SNO"] = SNO;
+            row["TH_PARTICULAR"] = this.txtPARTICULAR.Text.Trim();
+            row["TH_HSNSAC"] = this.txtHSN.Text.Trim();
+            row["TH_MRP"] = this.txtMRP.Text.Trim();
+            row["TH_RATE"] = this.txtPURCOST.Text.Trim();
+            row["TH_QUANTITY"] = this.txtQUANTITY.Text.Trim();
+            row["TH_DISCPER"] = this.discper;
+            row["TH_DISCAMT"] = this.caldiscount;
+            row["TH_AMOUNT"] = (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
+            row["TH_TAXCODE"] = this.cmbTAX.Text.Trim();
+            row["TH_TAXPER"] = this.vat;
+            row["TH_TAXAMT"] = Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
+            row["TH_NONTAXAMT"] = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
+            row["TH_TAX"] = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
+            row["TH_SGSTPER"] = this.vat1;
+            row["TH_SGSTAMT"] = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+            row["TH_CGSTPER"] = this.vat2;
+            row["TH_CGSTAMT"] = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+            row["TH_CESSPER"] = this.cessper;
+            row["TH_CESSAMT"] = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
+            row["TH_TripTYPE"] = this.particulartype;
+            row["TH_UOM"] = this.particularuom;
             (this.dgvITEM.DataSource as DataTable).Rows.Add(row);
           }
         }
@@ -948,25 +947,25 @@ namespace SALEPURCHASEMINIAPPLICATION
             this.calTaxAmt = 0.0;
           }
           // As in the other update branch, columns 1, 2 and 21 keep their values.
-          this.dgvITEM[3, this.prowindex].Value = (object) this.txtHSN.Text.Trim();
-          this.dgvITEM[4, this.prowindex].Value = (object) this.txtMRP.Text.Trim();
-          this.dgvITEM[5, this.prowindex].Value = (object) this.txtPURCOST.Text.Trim();
-          this.dgvITEM[6, this.prowindex].Value = (object) this.txtQUANTITY.Text.Trim();
-          this.dgvITEM[7, this.prowindex].Value = (object) this.discper;
-          this.dgvITEM[8, this.prowindex].Value = (object) this.caldiscount;
-          this.dgvITEM[9, this.prowindex].Value = (object) (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
-          this.dgvITEM[10, this.prowindex].Value = (object) this.cmbTAX.Text.Trim();
-          this.dgvITEM[11, this.prowindex].Value = (object) this.vat;
-          this.dgvITEM[12, this.prowindex].Value = (object) Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
-          this.dgvITEM[13, this.prowindex].Value = (object) Math.Round(this.nontax, 2, MidpointRounding.ToEven);
-          this.dgvITEM[14, this.prowindex].Value = (object) Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
-          this.dgvITEM[15, this.prowindex].Value = (object) this.vat1;
-          this.dgvITEM[16, this.prowindex].Value = (object) Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
-          this.dgvITEM[17, this.prowindex].Value = (object) this.vat2;
-          this.dgvITEM[18, this.prowindex].Value = (object) Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
-          this.dgvITEM[19, this.prowindex].Value = (object) this.cessper;
-          this.dgvITEM[20, this.prowindex].Value = (object) Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
-          this.dgvITEM[22, this.prowindex].Value = (object) this.particularuom;
+          this.dgvITEM[3, this.prowindex].Value = this.txtHSN.Text.Trim();
+          this.dgvITEM[4, this.prowindex].Value = this.txtMRP.Text.Trim();
+          this.dgvITEM[5, this.prowindex].Value = this.txtPURCOST.Text.Trim();
+          this.dgvITEM[6, this.prowindex].Value = this.txtQUANTITY.Text.Trim();
+          this.dgvITEM[7, this.prowindex].Value = this.discper;
+          this.dgvITEM[8, this.prowindex].Value = this.caldiscount;
+          this.dgvITEM[9, this.prowindex].Value = (Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven) + Math.Round(this.nontax, 2, MidpointRounding.ToEven));
+          this.dgvITEM[10, this.prowindex].Value = this.cmbTAX.Text.Trim();
+          this.dgvITEM[11, this.prowindex].Value = this.vat;
+          this.dgvITEM[12, this.prowindex].Value = Math.Round(this.calTaxAmt, 2, MidpointRounding.ToEven);
+          this.dgvITEM[13, this.prowindex].Value = Math.Round(this.nontax, 2, MidpointRounding.ToEven);
+          this.dgvITEM[14, this.prowindex].Value = Math.Round(this.calVAT, 2, MidpointRounding.ToEven);
+          this.dgvITEM[15, this.prowindex].Value = this.vat1;
+          this.dgvITEM[16, this.prowindex].Value = Math.Round(this.calVAT1, 2, MidpointRounding.ToEven);
+          this.dgvITEM[17, this.prowindex].Value = this.vat2;
+          this.dgvITEM[18, this.prowindex].Value = Math.Round(this.calVAT2, 2, MidpointRounding.ToEven);
+          this.dgvITEM[19, this.prowindex].Value = this.cessper;
+          this.dgvITEM[20, this.prowindex].Value = Math.Round(this.cessamt, 2, MidpointRounding.ToEven);
+          this.dgvITEM[22, this.prowindex].Value = this.particularuom;
         }
       }
       catch (Exception ex)
