@@ -23,7 +23,7 @@ namespace SALEPURCHASEMINIAPPLICATION
             {
                 // Serial for a new row. It stays 0 on the update paths, which never write column
                 // 1.
-                int num3 = 0;
+                int SNO = 0;
                 // Reset on every call so an index from an earlier item is never reused when
                 // nothing matches now.
                 this.prowindex = -1;
@@ -279,12 +279,12 @@ namespace SALEPURCHASEMINIAPPLICATION
                             // the row count, so after a middle row is deleted a new serial still
                             // does not repeat. Example: serials 1, 2 and 5 give 6. Convert.ToInt32
                             // turns a null cell into 0. A non-numeric cell throws.
-                            num3 = (from r in this.dgvITEM.Rows.Cast<DataGridViewRow>() select Convert.ToInt32(r.Cells[1].Value)).Max();
-                            num3++;
+                            SNO = (from r in this.dgvITEM.Rows.Cast<DataGridViewRow>() select Convert.ToInt32(r.Cells[1].Value)).Max();
+                            SNO++;
                         }
                         else
                         {
-                            num3 = 1;
+                            SNO = 1;
                         }
                         // Same amount-or-quantity derivation as on the update path.
                         if (string.IsNullOrEmpty(this.txtAMOUNT.Text.Trim()))
@@ -418,7 +418,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         this.dgvITEM.Rows.Add();
                         this.row = this.dgvITEM.Rows.Count - 1;
                         // Serial from the max-plus-one step above.
-                        this.dgvITEM[1, this.row].Value = num3;
+                        this.dgvITEM[1, this.row].Value = SNO;
                         this.dgvITEM[2, this.row].Value = this.txtPARTICULAR.Text.Trim();
                         this.dgvITEM[3, this.row].Value = this.txtHSN.Text.Trim();
                         this.dgvITEM[4, this.row].Value = this.txtMRP.Text.Trim();
@@ -455,12 +455,12 @@ namespace SALEPURCHASEMINIAPPLICATION
                             if (this.dgvITEM.Rows.Count > 0)
                             {
                                 // Same max-plus-one serial rule as in New mode.
-                                num3 = (from r in this.dgvITEM.Rows.Cast<DataGridViewRow>() select Convert.ToInt32(r.Cells[1].Value)).Max();
-                                num3++;
+                                SNO = (from r in this.dgvITEM.Rows.Cast<DataGridViewRow>() select Convert.ToInt32(r.Cells[1].Value)).Max();
+                                SNO++;
                             }
                             else
                             {
-                                num3 = 1;
+                                SNO = 1;
                             }
                             // Same amount-or-quantity derivation as above.
                             if (string.IsNullOrEmpty(this.txtAMOUNT.Text.Trim()))
@@ -590,7 +590,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                             // Unbound grid, so rows can be added directly.
                             this.dgvITEM.Rows.Add();
                             this.row = this.dgvITEM.Rows.Count - 1;
-                            this.dgvITEM[1, this.row].Value = num3;
+                            this.dgvITEM[1, this.row].Value = SNO;
                             this.dgvITEM[2, this.row].Value = this.txtPARTICULAR.Text.Trim();
                             this.dgvITEM[3, this.row].Value = this.txtHSN.Text.Trim();
                             this.dgvITEM[4, this.row].Value = this.txtMRP.Text.Trim();
@@ -766,12 +766,12 @@ namespace SALEPURCHASEMINIAPPLICATION
                         {
                             // Serial is still read from the grid cells, which show the bound
                             // table's rows.
-                            num3 = (from r in this.dgvITEM.Rows.Cast<DataGridViewRow>() select Convert.ToInt32(r.Cells[1].Value)).Max();
-                            num3++;
+                            SNO = (from r in this.dgvITEM.Rows.Cast<DataGridViewRow>() select Convert.ToInt32(r.Cells[1].Value)).Max();
+                            SNO++;
                         }
                         else
                         {
-                            num3 = 1;
+                            SNO = 1;
                         }
                         // Same amount-or-quantity derivation as above.
                         if (string.IsNullOrEmpty(this.txtAMOUNT.Text.Trim()))
@@ -906,7 +906,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                         // Each TH_ name must exist as a column of the bound table, otherwise the
                         // indexer throws ArgumentException and no row is added. The fields follow
                         // the same order as columns 1 to 22 in the unbound paths.
-                        row["TH_SNO"] = num3;
+                        row["TH_SNO"] = SNO;
                         row["TH_PARTICULAR"] = this.txtPARTICULAR.Text.Trim();
                         row["TH_HSNSAC"] = this.txtHSN.Text.Trim();
                         row["TH_MRP"] = this.txtMRP.Text.Trim();
