@@ -22,8 +22,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                 // no factor from an earlier structure leaks into the sum.
                 vat1 = 0;
                 vat2 = 0;
-                string text4 = "select TaxOn from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
-                da = new SqlDataAdapter(text4, con);
+                string taxOnQuery = "select TaxOn from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
+                da = new SqlDataAdapter(taxOnQuery, con);
                 da.SelectCommand.Parameters.AddWithValue("@code", cmbTAX.Text.Trim());
                 dsTXN = new DataSet();
                 da.Fill(dsTXN, "PCSNP_TAXSTRUCTURE");
@@ -38,8 +38,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                     {
                         //Start TAX
 
-                        string texty1 = "select Tax_Serial_No from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
-                        da = new SqlDataAdapter(texty1, con);
+                        string serialQuery = "select Tax_Serial_No from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
+                        da = new SqlDataAdapter(serialQuery, con);
                         da.SelectCommand.Parameters.AddWithValue("@code", cmbTAX.Text.Trim());
                         dsTSN = new DataSet();
                         da.Fill(dsTSN, "PCSNP_TAXSTRUCTURE");
@@ -54,13 +54,13 @@ namespace SALEPURCHASEMINIAPPLICATION
 
                             // This looks up the linked row by S_No, not by structure code. Its
                             // Tax_Type becomes Structaxtype.
-                            string texy1 = "select Status,Factor,STax,TaxOn,Cummulative_Type,Tax_Type from PCSNP_TAXSTRUCTURE where S_No=@sno";
-                            da = new SqlDataAdapter(texy1, con);
+                            string linkedTaxQuery = "select Status,Factor,STax,TaxOn,Cummulative_Type,Tax_Type from PCSNP_TAXSTRUCTURE where S_No=@sno";
+                            da = new SqlDataAdapter(linkedTaxQuery, con);
                             da.SelectCommand.Parameters.AddWithValue("@sno", tsn);
                             dsETAX = new DataSet();
                             da.Fill(dsETAX, "PCSNP_TAXSTRUCTURE");
 
-                            string text117;
+                            string ownTaxQuery;
 
                             if (dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows.Count > 0)
                             {
@@ -68,14 +68,14 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 stax = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["STax"].ToString();
                                 cumtype = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Cummulative_Type"].ToString();
                                 Structaxtype = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Tax_Type"].ToString();
-                                string ve = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
-                                if (string.IsNullOrEmpty(ve))
+                                string linkedFactor = dsETAX.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
+                                if (string.IsNullOrEmpty(linkedFactor))
                                 {
                                     vat1 = 0;
                                 }
                                 else
                                 {
-                                    vat1 = Convert.ToDouble(ve);
+                                    vat1 = Convert.ToDouble(linkedFactor);
                                 }
                             }
                             else
@@ -86,8 +86,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 Structaxtype = "N-NonTaxable";
                             }
 
-                            text117 = "select Factor,TaxOn,STax,Cummulative_Type,Tax_Type,Tax_Code,TaxOnDiscount from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
-                            da = new SqlDataAdapter(text117, con);
+                            ownTaxQuery = "select Factor,TaxOn,STax,Cummulative_Type,Tax_Type,Tax_Code,TaxOnDiscount from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
+                            da = new SqlDataAdapter(ownTaxQuery, con);
                             da.SelectCommand.Parameters.AddWithValue("@code", cmbTAX.Text.Trim());
                             dsFACTOR1 = new DataSet();
                             da.Fill(dsFACTOR1, "PCSNP_TAXSTRUCTURE");
@@ -102,15 +102,15 @@ namespace SALEPURCHASEMINIAPPLICATION
                                 Structaxtype1 = dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Tax_Type"].ToString();
 
                                 taxod = dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["TaxOnDiscount"].ToString();
-                                string y = dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
+                                string ownFactor = dsFACTOR1.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
 
-                                if (string.IsNullOrEmpty(y))
+                                if (string.IsNullOrEmpty(ownFactor))
                                 {
                                     vat2 = 0;
                                 }
                                 else
                                 {
-                                    vat2 = Convert.ToDouble(y);
+                                    vat2 = Convert.ToDouble(ownFactor);
                                 }
                             }
                             // For example, a linked factor of 5 and an own factor of 2.5 give vat
@@ -128,8 +128,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                     }
                     else
                     {
-                        string text14 = "select Factor,TaxOn,STax,Cummulative_Type,Tax_Type from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
-                        da = new SqlDataAdapter(text14, con);
+                        string taxQuery = "select Factor,TaxOn,STax,Cummulative_Type,Tax_Type from PCSNP_TAXSTRUCTURE where Tax_Structure_Code=@code";
+                        da = new SqlDataAdapter(taxQuery, con);
                         da.SelectCommand.Parameters.AddWithValue("@code", cmbTAX.Text.Trim());
                         dsFACTOR2 = new DataSet();
                         da.Fill(dsFACTOR2, "PCSNP_TAXSTRUCTURE");
@@ -140,15 +140,15 @@ namespace SALEPURCHASEMINIAPPLICATION
                             stax = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["STax"].ToString();
                             cumtype = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Cummulative_Type"].ToString();
                             Structaxtype = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Tax_Type"].ToString();
-                            string c = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
+                            string factor = dsFACTOR2.Tables["PCSNP_TAXSTRUCTURE"].Rows[0]["Factor"].ToString();
 
-                            if (string.IsNullOrEmpty(c))
+                            if (string.IsNullOrEmpty(factor))
                             {
                                 vat = 0;
                             }
                             else
                             {
-                                vat = Convert.ToDouble(c);
+                                vat = Convert.ToDouble(factor);
                             }
                         }
                         else
