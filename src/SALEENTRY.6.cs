@@ -473,8 +473,8 @@ namespace SALEPURCHASEMINIAPPLICATION
             {
                 // This text reaches the report only through the SNO parameter.
                 sno = "Developed by TELRONO - +91-0000000000";
-                string qubh = "select BILLHEADER,BILLFOOTER,OTHERINFO,IMAGEPATH,PRINTIMAGE from TELRONO_HEADERFOOTER where SUBFIRM=@SUBFIRM";
-                da = new SqlDataAdapter(qubh, con);
+                string headerQuery = "select BILLHEADER,BILLFOOTER,OTHERINFO,IMAGEPATH,PRINTIMAGE from TELRONO_HEADERFOOTER where SUBFIRM=@SUBFIRM";
+                da = new SqlDataAdapter(headerQuery, con);
                 da.SelectCommand.Parameters.AddWithValue("@SUBFIRM", cmbFIRM.Text.Trim());
                 ds = new DataSet();
                 da.Fill(ds, "TELRONO_HEADERFOOTER");
@@ -498,8 +498,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                 }
                 // Contacts are matched on the sub-firm combo text against Organization_Name.
                 // TIN_No is later passed to the report as FGSTINNO.
-                string qubi = "select Phone_No,Mobile_No,Email_Id,TIN_No,CST_No from TELRONO_FIRM where Organization_Name=@Organization_Name";
-                da = new SqlDataAdapter(qubi, con);
+                string firmQuery = "select Phone_No,Mobile_No,Email_Id,TIN_No,CST_No from TELRONO_FIRM where Organization_Name=@Organization_Name";
+                da = new SqlDataAdapter(firmQuery, con);
                 da.SelectCommand.Parameters.AddWithValue("@Organization_Name", cmbFIRM.Text.Trim());
                 ds = new DataSet();
                 da.Fill(ds, "TELRONO_ORGANIZATION");
@@ -518,8 +518,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                 // Every bill query filters on the same five values: reference number, type "SALE",
                 // session, sub-firm and firm. Changing one filter means changing it in all of
                 // them.
-                string qubf = "SELECT TELRONO_TRIPHISTORY.TH_VaraiPavti FROM TELRONO_TRIPHISTORY where TELRONO_TRIPHISTORY.TH_No=@TH_No and TELRONO_TRIPHISTORY.TH_Type=@TH_Type and TELRONO_TRIPHISTORY.Session=@Session and TELRONO_TRIPHISTORY.SubFirm=@SubFirm and TELRONO_TRIPHISTORY.Firm=@Firm";
-                da = new SqlDataAdapter(qubf, con);
+                string varaiPavtiQuery = "SELECT TELRONO_TRIPHISTORY.TH_VaraiPavti FROM TELRONO_TRIPHISTORY where TELRONO_TRIPHISTORY.TH_No=@TH_No and TELRONO_TRIPHISTORY.TH_Type=@TH_Type and TELRONO_TRIPHISTORY.Session=@Session and TELRONO_TRIPHISTORY.SubFirm=@SubFirm and TELRONO_TRIPHISTORY.Firm=@Firm";
+                da = new SqlDataAdapter(varaiPavtiQuery, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "SALE");
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);
@@ -537,19 +537,19 @@ namespace SALEPURCHASEMINIAPPLICATION
                 {
                     sab = false;
                 }
-                string qubg = "";
+                string shipToQuery = "";
                 // TH_VaraiPavti picks which table supplies the ship-to party, and both joins use
                 // TH_FPartyId. When it is false, the party comes from the shipped-party table
                 // keyed on PId. When it is true, it comes from the party master keyed on PartyId.
                 if (sab == false)
                 {
-                    qubg = "SELECT TELRONO_PARTYSHIPPEDMASTER.PartyName,TELRONO_PARTYSHIPPEDMASTER.MobileNo,TELRONO_PARTYSHIPPEDMASTER.Address,TELRONO_PARTYSHIPPEDMASTER.Area,TELRONO_PARTYSHIPPEDMASTER.City,TELRONO_PARTYSHIPPEDMASTER.State,TELRONO_PARTYSHIPPEDMASTER.StateCode,TELRONO_PARTYSHIPPEDMASTER.Pincode,TELRONO_PARTYSHIPPEDMASTER.PanNo,TELRONO_PARTYSHIPPEDMASTER.GSTIN,TELRONO_PARTYSHIPPEDMASTER.CustomerType FROM TELRONO_TRIPHISTORY INNER JOIN TELRONO_PARTYSHIPPEDMASTER ON TELRONO_TRIPHISTORY.TH_FPartyId=TELRONO_PARTYSHIPPEDMASTER.PId where TELRONO_TRIPHISTORY.TH_No=@TH_No and TELRONO_TRIPHISTORY.TH_Type=@TH_Type and TELRONO_TRIPHISTORY.Session=@Session and TELRONO_TRIPHISTORY.SubFirm=@SubFirm and TELRONO_TRIPHISTORY.Firm=@Firm";
+                    shipToQuery = "SELECT TELRONO_PARTYSHIPPEDMASTER.PartyName,TELRONO_PARTYSHIPPEDMASTER.MobileNo,TELRONO_PARTYSHIPPEDMASTER.Address,TELRONO_PARTYSHIPPEDMASTER.Area,TELRONO_PARTYSHIPPEDMASTER.City,TELRONO_PARTYSHIPPEDMASTER.State,TELRONO_PARTYSHIPPEDMASTER.StateCode,TELRONO_PARTYSHIPPEDMASTER.Pincode,TELRONO_PARTYSHIPPEDMASTER.PanNo,TELRONO_PARTYSHIPPEDMASTER.GSTIN,TELRONO_PARTYSHIPPEDMASTER.CustomerType FROM TELRONO_TRIPHISTORY INNER JOIN TELRONO_PARTYSHIPPEDMASTER ON TELRONO_TRIPHISTORY.TH_FPartyId=TELRONO_PARTYSHIPPEDMASTER.PId where TELRONO_TRIPHISTORY.TH_No=@TH_No and TELRONO_TRIPHISTORY.TH_Type=@TH_Type and TELRONO_TRIPHISTORY.Session=@Session and TELRONO_TRIPHISTORY.SubFirm=@SubFirm and TELRONO_TRIPHISTORY.Firm=@Firm";
                 }
                 else
                 {
-                    qubg = "SELECT TELRONO_PARTYMASTER.PartyName,TELRONO_PARTYMASTER.MobileNo,TELRONO_PARTYMASTER.Address,TELRONO_PARTYMASTER.Area,TELRONO_PARTYMASTER.City,TELRONO_PARTYMASTER.State,TELRONO_PARTYMASTER.StateCode,TELRONO_PARTYMASTER.Pincode,TELRONO_PARTYMASTER.PanNo,TELRONO_PARTYMASTER.GSTIN,TELRONO_PARTYMASTER.CustomerType FROM TELRONO_TRIPHISTORY INNER JOIN TELRONO_PARTYMASTER ON TELRONO_TRIPHISTORY.TH_FPartyId=TELRONO_PARTYMASTER.PartyId where TELRONO_TRIPHISTORY.TH_No=@TH_No and TELRONO_TRIPHISTORY.TH_Type=@TH_Type and TELRONO_TRIPHISTORY.Session=@Session and TELRONO_TRIPHISTORY.SubFirm=@SubFirm and TELRONO_TRIPHISTORY.Firm=@Firm";
+                    shipToQuery = "SELECT TELRONO_PARTYMASTER.PartyName,TELRONO_PARTYMASTER.MobileNo,TELRONO_PARTYMASTER.Address,TELRONO_PARTYMASTER.Area,TELRONO_PARTYMASTER.City,TELRONO_PARTYMASTER.State,TELRONO_PARTYMASTER.StateCode,TELRONO_PARTYMASTER.Pincode,TELRONO_PARTYMASTER.PanNo,TELRONO_PARTYMASTER.GSTIN,TELRONO_PARTYMASTER.CustomerType FROM TELRONO_TRIPHISTORY INNER JOIN TELRONO_PARTYMASTER ON TELRONO_TRIPHISTORY.TH_FPartyId=TELRONO_PARTYMASTER.PartyId where TELRONO_TRIPHISTORY.TH_No=@TH_No and TELRONO_TRIPHISTORY.TH_Type=@TH_Type and TELRONO_TRIPHISTORY.Session=@Session and TELRONO_TRIPHISTORY.SubFirm=@SubFirm and TELRONO_TRIPHISTORY.Firm=@Firm";
                 }
-                da = new SqlDataAdapter(qubg, con);
+                da = new SqlDataAdapter(shipToQuery, con);
                 da.SelectCommand.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                 da.SelectCommand.Parameters.AddWithValue("@TH_Type", "SALE");
                 da.SelectCommand.Parameters.AddWithValue("@Session", session);
