@@ -6,8 +6,8 @@ using System.Windows.Forms;
 namespace SALEPURCHASEMINIAPPLICATION
 {
     // Help list of the entry forms: the owner's helptext names what is listed; each entry form's part
-    // (SEARCHFORM.2.cs sale, .3.cs purchase, .4.cs order, .5.cs quotation) gives the query and writes the
-    // picked row back into its owner.
+    // (SEARCHFORM.SaleQuery.cs, .PurchaseQuery.cs, .OrderQuery.cs, .QuotationQuery.cs) gives the query
+    // and writes the picked row back into its owner.
     public partial class SEARCHFORM : Form
     {
         SqlConnection con = new SqlConnection();
