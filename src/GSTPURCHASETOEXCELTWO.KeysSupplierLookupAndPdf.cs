@@ -139,7 +139,7 @@ namespace SALEPURCHASEMINIAPPLICATION {
 
         private void txtSUPPLIERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e) {
 
-            if (e.KeyData == (Keys.Shift | Keys.Back | Keys.LButton)) {
+            if (e.KeyData == (Keys.Shift | Keys.Tab)) {
                 dgvSupplierList.Visible = false;
             }
         }

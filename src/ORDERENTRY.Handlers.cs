@@ -554,9 +554,8 @@ namespace SALEPURCHASEMINIAPPLICATION
         }
         private void txtCUSTOMERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // Keys.LButton | Keys.Back has the same value as Keys.Tab, so this matches Shift+Tab.
-            // The list is hidden when focus moves back out of the box.
-            if (e.KeyData == (Keys.LButton | Keys.Back | Keys.Shift))
+            // Shift+Tab hides the list when focus moves back out of the box.
+            if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
                 dgvCustomerList.Visible = false;
             }
@@ -762,7 +761,7 @@ namespace SALEPURCHASEMINIAPPLICATION
         }
         private void txtPARTICULAR_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyData == (Keys.LButton | Keys.Back | Keys.Shift))
+            if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
                 dgvMaterialList.Visible = false;
             }

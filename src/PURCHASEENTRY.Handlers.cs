@@ -537,9 +537,9 @@ namespace SALEPURCHASEMINIAPPLICATION
 
         private void txtSUPPLIERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // LButton | Back has the same value as Keys.Tab (9), so this matches Shift+Tab. Moving
-            // backwards out of the box hides the suggestion list without picking a row.
-            if(e.KeyData==(Keys.LButton | Keys.Back | Keys.Shift))
+            // Moving backwards out of the box with Shift+Tab hides the suggestion list without
+            // picking a row.
+            if(e.KeyData==(Keys.Shift | Keys.Tab))
             {
                 dgvSupplierList.Visible = false;
             }
@@ -749,7 +749,7 @@ namespace SALEPURCHASEMINIAPPLICATION
 
         private void txtPARTICULAR_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyData == (Keys.LButton | Keys.Back | Keys.Shift))
+            if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
                 dgvMaterialList.Visible = false;
             }

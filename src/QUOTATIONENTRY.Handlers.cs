@@ -505,9 +505,8 @@ namespace SALEPURCHASEMINIAPPLICATION
 
         private void txtCUSTOMERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // Keys.Back (8) | Keys.LButton (1) is 9, the same value as Keys.Tab, so this matches
-            // Shift+Tab. Shift+Tab leaves the box backwards and hides the lookup grid.
-            if (e.KeyData == (Keys.Back | Keys.Shift | Keys.LButton))
+            // Shift+Tab leaves the box backwards and hides the lookup grid.
+            if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
                 dgvCustomerList.Visible = false;
             }
@@ -703,9 +702,8 @@ namespace SALEPURCHASEMINIAPPLICATION
 
         private void txtPARTICULAR_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // Keys.Back | Keys.LButton equals Keys.Tab (8 | 1 = 9), so this hides the lookup grid
-            // on Shift+Tab.
-            if (e.KeyData == (Keys.Back | Keys.Shift | Keys.LButton))
+            // Shift+Tab hides the lookup grid.
+            if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
                 dgvMaterialList.Visible = false;
             }

@@ -781,9 +781,8 @@ namespace SALEPURCHASEMINIAPPLICATION
 
         private void txtCUSTOMERID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            // Keys.Back | Keys.LButton equals Keys.Tab, so this matches Shift+Tab and hides the
-            // list when leaving the box backwards.
-            if (e.KeyData == ((Keys.Back | Keys.LButton) | Keys.Shift))
+            // Shift+Tab hides the list when leaving the box backwards.
+            if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
                 dgvCustomerList.Visible = false;
             }

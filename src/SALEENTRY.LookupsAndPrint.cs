@@ -47,7 +47,7 @@ namespace SALEPURCHASEMINIAPPLICATION
         }
         private void txtCONSIGNEEID_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyData == (Keys.LButton | Keys.Back | Keys.Shift))
+            if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
                 dgvConsigneeList.Visible = false;
             }
@@ -243,7 +243,7 @@ namespace SALEPURCHASEMINIAPPLICATION
         }
         private void txtPARTICULAR_PreviewKeyDown(object sender, PreviewKeyDownEventArgs e)
         {
-            if (e.KeyData == (Keys.LButton | Keys.Back | Keys.Shift))
+            if (e.KeyData == (Keys.Shift | Keys.Tab))
             {
                 dgvMaterialList.Visible = false;
             }
