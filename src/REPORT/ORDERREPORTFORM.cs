@@ -88,6 +88,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         csrprt.SetParameterValue("SUBFIRM", subfirm);
                         csrprt.SetParameterValue("SNO", sno);
                         crystalReportViewer1.ReportSource = csrprt;
+                        this.FormClosed += (s, args) => { csrprt.Close(); csrprt.Dispose(); };
                     }
                 }
                 else
@@ -129,6 +130,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         csrprt.SetParameterValue("SUBFIRM", subfirm);
                         csrprt.SetParameterValue("SNO", sno);
                         crystalReportViewer1.ReportSource = csrprt;
+                        this.FormClosed += (s, args) => { csrprt.Close(); csrprt.Dispose(); };
                     }
                 }
             }
@@ -161,16 +163,6 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
             if (disposing && (components != null))
             {
                 components.Dispose();
-            }
-            if (disposing && crystalReportViewer1 != null)
-            {
-                CrystalDecisions.CrystalReports.Engine.ReportDocument rpt = crystalReportViewer1.ReportSource as CrystalDecisions.CrystalReports.Engine.ReportDocument;
-                crystalReportViewer1.ReportSource = null;
-                if (rpt != null)
-                {
-                    rpt.Close();
-                    rpt.Dispose();
-                }
             }
             base.Dispose(disposing);
         }

@@ -26,16 +26,6 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
             // closes it as needed.
             con = new SqlConnection(dlac.SqlCon.ConnectionString);
             InitializeComponent();
-            this.FormClosed += (s, e) =>
-            {
-                ReportDocument shownRpt = crystalReportViewer1.ReportSource as ReportDocument;
-                crystalReportViewer1.ReportSource = null;
-                if (shownRpt != null)
-                {
-                    shownRpt.Close();
-                    shownRpt.Dispose();
-                }
-            };
         }
         #endregion
         #region DATA METHOD
@@ -99,6 +89,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         cryRpt.SetParameterValue("SUBFIRM", subfirm);
                         cryRpt.SetParameterValue("SNO", sno);
                         crystalReportViewer1.ReportSource = cryRpt;
+                        this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                     }
                 }
                 else
@@ -136,6 +127,7 @@ namespace SALEPURCHASEMINIAPPLICATION.REPORT
                         cryRpt.SetParameterValue("SUBFIRM", subfirm);
                         cryRpt.SetParameterValue("SNO", sno);
                         crystalReportViewer1.ReportSource = cryRpt;
+                        this.FormClosed += (s, args) => { cryRpt.Close(); cryRpt.Dispose(); };
                     }
                 }
             }
