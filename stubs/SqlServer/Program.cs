@@ -213,19 +213,16 @@ sealed class Conn
             case 0x10: Login(m, w); break;
             case 0x01:
             case 0x03:
+            case 0x0E:
                 if (session == null) return;
                 if ((status & 0x18) != 0) { EndTran(false); session.Reset(); }
+                if (type == 0x0E) { Tran(m, w); break; }
                 lock (Engine.Lock)
                 {
                     if (type == 0x01) Batch(m, w); else Rpc(m, w);
                 }
                 break;
             case 0x06: w.Done(0xFD, 0x20, 0, 0); break;
-            case 0x0E:
-                if (session == null) return;
-                if ((status & 0x18) != 0) { EndTran(false); session.Reset(); }
-                Tran(m, w);
-                break;
             default: w.Done(0xFD, 0, 0, 0); break;
         }
         Send(w);
