@@ -70,11 +70,17 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             f.Close();
         }
 
-        // the sale bill (or quotation) tag of the sub-firm as its print form hands it to the report
-        ReportDocument Print(string sub, bool quotation)
+        // the sale bill (quotation, order) tag of the sub-firm as its print form hands it to the report
+        ReportDocument Print(string sub, string type)
         {
             Form p;
-            if (quotation)
+            if (type == "ORDER")
+            {
+                REPORT.ORDERPRINTFORM o = new REPORT.ORDERPRINTFORM();
+                o.GETBILLDATA(new TextBox { Text = tag }, "ORDERFORMAT", App.Session, new ComboBox { Text = sub }, App.Organization);
+                p = o;
+            }
+            else if (type == "QUOTATION")
             {
                 REPORT.QUOTATIONPRINTFORM q = new REPORT.QUOTATIONPRINTFORM();
                 q.GETBILLDATA(new TextBox { Text = tag }, "QUOTATIONFORMAT", App.Session, new ComboBox { Text = sub }, App.Organization);
@@ -99,7 +105,7 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             string sub = tag + " FIRM";
             App.Exec("insert into PCSNP_FIRM (Organization_Name) values (@s)", "@s", sub);
             App.Exec("insert into PCSNP_PARTYMASTER (PartyId,PartyName,PartyForm,Status) values (@p,@p,'PartyMaster','Active')", "@p", tag);
-            foreach (string type in new[] { "SALE", "QUOTATION" })
+            foreach (string type in new[] { "SALE", "QUOTATION", "ORDER" })
                 App.Exec("insert into PCSNP_TRIPHISTORY (TH_No,TH_Date,TH_BillToId,TH_PARTICULAR,TH_AMOUNT,TH_VaraiPavti,TH_Type,Session,SubFirm,Firm) values (@No,@Date,@No,'PEN',10,0,@Type,@Ssn,@Sub,@Firm)",
                     "@No", tag, "@Date", new DateTime(2026, 5, 2), "@Type", type, "@Ssn", App.Session, "@Sub", sub, "@Firm", App.Organization);
             SETHEADERFOOTER f = Open(new SETHEADERFOOTER());
@@ -111,7 +117,7 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             C<CheckBox>(f, "chkPRINTIMAGE").Checked = true;
             App.Click(f, "btnSave_Click");
 
-            ReportDocument bill = Print(sub, false);
+            ReportDocument bill = Print(sub, "SALE");
             Assert.Equal(sub + "\r\nMAIN ROAD", bill.ParameterValues["BILLHEADER"]);
             Assert.Equal("THANK YOU", bill.ParameterValues["BILLFOOTER"]);
             Assert.Equal("GSTIN 27AAAAA0000A1Z5", bill.ParameterValues["OTHERINFO"]);
@@ -126,16 +132,21 @@ namespace SALEPURCHASEMINIAPPLICATION.Tests
             C<CheckBox>(f, "chkPRINTIMAGE").Checked = false;
             C<CheckBox>(f, "chkPRINTSIGN").Checked = true;
             App.Click(f, "btnSave_Click");
-            ReportDocument quotation = Print(sub, true);
+            ReportDocument quotation = Print(sub, "QUOTATION");
             Assert.Equal("NEW HEADER", quotation.ParameterValues["BILLHEADER"]);
             Assert.Equal(false, quotation.ParameterValues["PRINTIMAGE"]);
             Assert.Equal(true, quotation.DataSourceTables[0].Rows[0]["PRINTSIGN"]);
 
-            // without its header row the print's lines (joined to it) are gone and no report is shown
+            // without its header row the prints keep their lines, with a blank header and the default logo
             Pick(f, "dgvHEADERFOOTER", "SUBFIRM", sub);
             App.Click(f, "btnDelete_Click");
             Assert.Equal(0, Count("select count(*) from TELRONO_HEADERFOOTER where SUBFIRM=@s", "@s", sub));
-            Assert.Null(Print(sub, false));
+            foreach (ReportDocument plain in new[] { "SALE", "QUOTATION", "ORDER" }.Select(type => Print(sub, type)))
+            {
+                Assert.Equal("", plain.ParameterValues["BILLHEADER"]);
+                Assert.Equal(@"C:\SPMISCELLANEOUSREPORTS\LOGO.jpg", plain.ParameterValues["IMAGEPATH"]);
+                Assert.Equal("PEN", plain.DataSourceTables[0].Rows[0]["TH_PARTICULAR"]);
+            }
             Assert.Equal(SavedUpdatedDeleted, App.Messages);
             f.Close();
         }
