@@ -125,8 +125,11 @@ namespace SALEPURCHASEMINIAPPLICATION
             {
                 foreach (DataRow rw in rows)
                 {
-                    // The procedure runs first, while the rows are not yet marked 'D'.
-                    cmd = new SqlCommand("SP_MANAGEPRBMQOH", con);
+                    // The procedure runs first, while the rows are not yet marked 'D', in one
+                    // transaction with the update.
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd = new SqlCommand("SP_MANAGEPRBMQOH", con, tran);
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.Parameters.AddWithValue("@Action", "1");
                     cmd.Parameters.AddWithValue("@ReferenceNo", rw["TH_No"].ToString());
@@ -134,19 +137,17 @@ namespace SALEPURCHASEMINIAPPLICATION
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
 
-                    cmd = new SqlCommand("update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and TH_Type in ('PURCHASE','ASPURCHASE') and Session=@Session and SubFirm=@SubFirm and Firm=@Firm", con);
+                    cmd = new SqlCommand("update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and TH_Type in ('PURCHASE','ASPURCHASE') and Session=@Session and SubFirm=@SubFirm and Firm=@Firm", con, tran);
                     cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                     cmd.Parameters.AddWithValue("@TH_CUid", buid);
                     cmd.Parameters.AddWithValue("@TH_No", rw["TH_No"].ToString());
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
+                    tran.Commit();
                     con.Close();
                 }
                 MessageBox.Show(rows.Length + " PURCHASE ENTRIES DELETED SUCCESSFULLY");

@@ -110,10 +110,12 @@ namespace SALEPURCHASEMINIAPPLICATION
                     }
                     else
                     {
-                        // Action "1" on SP_MANAGEPRBMQOH runs first, on its own open and close.
-                        // The trip-history update below runs as a separate command with no shared
-                        // transaction, so if it fails, whatever the procedure did stays committed.
-                        cmd = new SqlCommand("SP_MANAGEPRBMQOH", con);
+                        // Action "1" on SP_MANAGEPRBMQOH runs first. It and the trip-history update
+                        // below run in one transaction, so if the update fails, closing the
+                        // connection rolls the procedure back too.
+                        con.Open();
+                        SqlTransaction tran = con.BeginTransaction();
+                        cmd = new SqlCommand("SP_MANAGEPRBMQOH", con, tran);
                         cmd.CommandType = CommandType.StoredProcedure;
                         cmd.Parameters.AddWithValue("@Action", "1");
                         cmd.Parameters.AddWithValue("@ReferenceNo", txtREFERENCENO.Text.Trim());
@@ -121,23 +123,21 @@ namespace SALEPURCHASEMINIAPPLICATION
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
-                        con.Close();
 
                         // The history row is not deleted; it is marked with status "D" and stamped
                         // with buid. It is matched by reference number within the current session,
                         // sub-firm and firm.
                         String salUpdate = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                        cmd = new SqlCommand(salUpdate, con);
+                        cmd = new SqlCommand(salUpdate, con, tran);
                         cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                         cmd.Parameters.AddWithValue("@TH_CUid", buid);
                         cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                         cmd.Parameters.AddWithValue("@Session", session);
                         cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                         cmd.Parameters.AddWithValue("@Firm", organization);
-                        con.Open();
                         cmd.ExecuteNonQuery();
+                        tran.Commit();
                         con.Close();
 
                         MessageBox.Show("PURCHASE ENTRY DELETED SUCCESSFULLY");

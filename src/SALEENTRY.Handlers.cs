@@ -148,10 +148,11 @@ namespace SALEPURCHASEMINIAPPLICATION
                     }
 
                     // Stock and ledger effects are undone by SP_MANAGEBBMQOH with @Action "1"
-                    // before the trip record is touched. The two commands each open and close the
-                    // connection and share no transaction. If the trip update throws, the
-                    // procedure's changes stay and the catch only shows the message.
-                    cmd = new SqlCommand("SP_MANAGEBBMQOH", con);
+                    // before the trip record is touched. Both run in one transaction, so if the
+                    // trip update throws, closing the connection rolls the procedure back too.
+                    con.Open();
+                    SqlTransaction tran = con.BeginTransaction();
+                    cmd = new SqlCommand("SP_MANAGEBBMQOH", con, tran);
                     cmd.CommandType = CommandType.StoredProcedure;
 
                     cmd.Parameters.AddWithValue("@Action", "1");
@@ -160,24 +161,22 @@ namespace SALEPURCHASEMINIAPPLICATION
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
-                    con.Close();
 
                     // The trip record is kept and only flagged with status "D", stamped with buid.
                     // It is matched on reference number, session, sub-firm (the firm combo text)
                     // and organization, so a wrong firm selection updates no rows without any
                     // error.
                     string query = "update PCSNP_TRIPHISTORY set TH_THStatus=@TH_THStatus,TH_CUid=@TH_CUid where TH_No=@TH_No and Session=@Session and SubFirm=@SubFirm and Firm=@Firm";
-                    cmd = new SqlCommand(query, con);
+                    cmd = new SqlCommand(query, con, tran);
                     cmd.Parameters.AddWithValue("@TH_THStatus", "D");
                     cmd.Parameters.AddWithValue("@TH_CUid", buid);
                     cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                     cmd.Parameters.AddWithValue("@Session", session);
                     cmd.Parameters.AddWithValue("@SubFirm", cmbFIRM.Text.Trim());
                     cmd.Parameters.AddWithValue("@Firm", organization);
-                    con.Open();
                     cmd.ExecuteNonQuery();
+                    tran.Commit();
                     con.Close();
                     // This clears the same fields as btnRESET_Click except the invoice date, which
                     // is kept.
