@@ -268,10 +268,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateORDERENTRY.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateORDERENTRY.Text));
-                            // Today's date is formatted as dd/MM/yyyy and parsed back, which drops
-                            // the time of day. The parse depends on the current culture reading
-                            // that format.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            // Today's date, without the time of day.
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtCUSTOMERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtCUSTOMERNAME.Text.Trim());
@@ -431,7 +429,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateORDERENTRY.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateORDERENTRY.Text));
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtCUSTOMERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtCUSTOMERNAME.Text.Trim());

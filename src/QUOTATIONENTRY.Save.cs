@@ -267,10 +267,8 @@ namespace SALEPURCHASEMINIAPPLICATION
                             // a form that culture reads.
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
-                            // Formatting now as dd/MM/yyyy and parsing it back drops the time of
-                            // day. The parse gives the right date only when the current culture
-                            // reads the day first.
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                            // Today's date, without the time of day.
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtCUSTOMERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtCUSTOMERNAME.Text.Trim());
@@ -385,7 +383,7 @@ namespace SALEPURCHASEMINIAPPLICATION
                             cmd.Parameters.AddWithValue("@TH_No", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_Date", Convert.ToDateTime(dateINVOICE.Text));
                             cmd.Parameters.AddWithValue("@TH_ENTRYDATE", Convert.ToDateTime(dateINVOICE.Text));
-                            cmd.Parameters.AddWithValue("@TH_AddDate", Convert.ToDateTime(System.DateTime.Now.ToString("dd/MM/yyyy")));
+                            cmd.Parameters.AddWithValue("@TH_AddDate", DateTime.Today);
                             cmd.Parameters.AddWithValue("@TH_InwardInvoiceNo", txtREFERENCENO.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToId", txtCUSTOMERID.Text.Trim());
                             cmd.Parameters.AddWithValue("@TH_BillToName", txtCUSTOMERNAME.Text.Trim());
